@@ -1,7 +1,6 @@
 namespace Dynamometer
 {
     using BpqFl;
-    using INIIO;
 
     /// <summary>
     /// As a struct this is copied on assignment and when passed by value, so edits to a copy never

@@ -318,7 +318,7 @@ namespace Dynamometer
             // constructor.
             ini.INIIO.GetPrivateProfileString("DIW", "DIW", "1452", ret, 2048, startUpPath + "/dyn.ini");
             regmachineInertness = float.Parse(ret.ToString());
-            ini.INIIO.GetPrivateProfileString("DIW", "SPEEDXS", "1.0", ret, 2048, startUpPath + "/dyn.ini");
+            ini.INIIO.GetPrivateProfileString("SPEED", "XS", "1.0", ret, 2048, startUpPath + "/dyn.ini");
             regspeedxs = float.Parse(ret.ToString());
             ini.INIIO.GetPrivateProfileString("DIW", "plhp_a", "0", ret, 2048, startUpPath + "/dyn.ini");
             regmachineLossA = float.Parse(ret.ToString());
@@ -786,7 +786,7 @@ namespace Dynamometer
 
                     List<byte> cmdConetnt = null;
                     byte[] sendContent = null;
-                    if (demarcatechanel < 0 && demarcatechanel > 8)
+                    if (demarcatechanel < 0 || demarcatechanel > 8)
                     {
                         forceDemarcateResult = "通道不正常";
                         return false;
@@ -1019,7 +1019,7 @@ namespace Dynamometer
                 // The payload is three zero bytes followed by the relay number.
                 byte[] data = { 0x00, 0x00, 0x00, relay };
                 byte[] sendContent = null;
-                if (relay < 0 && relay > 3) return false;
+                if (relay < 0 || relay > 3) return false;
                 cmdConetnt = ((Encoding.Default.GetBytes(PELNEVEL_Cmd_Control_Relay_TurnOn))).ToList();
                 cmdConetnt.AddRange(data.ToList());
                 sendContent = cmdConetnt.ToArray();
@@ -1041,7 +1041,7 @@ namespace Dynamometer
                 List<byte> cmdConetnt = null;
                 byte[] data = { 0x00, 0x00, 0x00, relay };
                 byte[] sendContent = null;
-                if (relay < 0 && relay > 3) return false;
+                if (relay < 0 || relay > 3) return false;
                 cmdConetnt = ((Encoding.Default.GetBytes(PELNEVEL_Cmd_Control_Relay_TurnOff))).ToList();
                 cmdConetnt.AddRange(data.ToList());
                 sendContent = cmdConetnt.ToArray();
@@ -1092,8 +1092,7 @@ namespace Dynamometer
 
                 case 2: switch (nameNo)
                     {
-                        // This key is in the SPEED section, which readReg(2, 17) reads. init_Para
-                        // takes the speed coefficient from DIW instead.
+                        // The speed coefficient: readReg(2, 17) and init_Para read it back.
                         case 17: ini.INIIO.WritePrivateProfileString("SPEED", "XS", value.ToString(), startUpPath + "/dyn.ini"); return true;
                         default: return false;
                     }
@@ -1224,7 +1223,7 @@ namespace Dynamometer
             {
                 List<byte> cmdConetnt = null;
                 byte[] sendContent = null;
-                if (Aisle < 0 && Aisle > 3) return;
+                if (Aisle < 0 || Aisle > 3) return;
                 // Channels 1, 2 and 3 map to XCA, XCC and XCE. Any other channel leaves the list
                 // null, the exception is caught, and nothing is sent.
                 switch (Aisle)
