@@ -4,8 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
 
-using CarInfor;
-using CSVControl;
+using carinfor;
+using CSVcontrol;
 using Exhaust;
 
 namespace fqyFiveCheck
@@ -860,7 +860,7 @@ namespace fqyFiveCheck
                         Msg(labelTs, panelTs, "标定完成", false);
                         fla_502.Open_zeroGas();
                         Thread.Sleep(1000);
-                        fq_Status = false;
+                        fq_Status = true;
                         for (int i = 30; i >= 0; i--)
                         {
                             Msg(labelTs, panelTs, "标定完成等待数据稳定 " + i.ToString(), false);

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using System.Reflection;
 using carinfor;
 using SYS_DAL;
-using INIIO;
 namespace 系统设置
 {
     public class updateInf
