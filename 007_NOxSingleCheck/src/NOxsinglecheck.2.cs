@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using carinfor;
 using CSVcontrol;
-using INIOperation;
+using ini;
 
 
 namespace NOxSingleCheck

@@ -5,7 +5,7 @@ using carinfor;
 using Exhaust;
 using System.Text;
 using System.Media;
-using INIIO;
+using ini;
 
 namespace NOxSingleCheck
 {

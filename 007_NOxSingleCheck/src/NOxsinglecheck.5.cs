@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using INIIO;
+using ini;
 using Exhaust;
 using carinfor;
 
