@@ -405,7 +405,7 @@ namespace EVTEST
         /// digits, the XML on one line, then '#'. The count is the UTF-8 byte length of the XML
         /// plus 12. Example: 100 bytes of XML gives "JALNOVIK000112" + XML + "#".
         /// </summary>
-        private static byte[] ConvertXmlToString(XmlDocument xmlDoc)
+        internal static byte[] ConvertXmlToString(XmlDocument xmlDoc)
         {
             MemoryStream stream = new MemoryStream();
             // With a null encoding, XmlTextWriter writes UTF-8 and leaves the encoding attribute
@@ -532,7 +532,6 @@ namespace EVTEST
                                     chargedatareal.BatteryPackNum = datamsg.Rows[0]["BatteryPackNum"].ToString();
                                     chargedatareal.BatteryCellMinVolt = datamsg.Rows[0]["BatteryCellMinVolt"].ToString();
                                     chargedatareal.ChargeState = datamsg.Rows[0]["ChargingState"].ToString();
-                                    chargedatareal.BatteryCellMaxVolt = "0";
                                     // isStartCharge latches true on the first ChargingState of "0"
                                     // or "1". Only startChargeTest resets it.
                                     if (!isStartCharge && (chargedatareal.ChargeState == "0" || chargedatareal.ChargeState == "1"))

@@ -157,8 +157,8 @@ namespace EVTEST
 
                         showLed(formatLedString(32, "可导电部件与电平台(Ω):" + result_electricSafe.R_PEandShell, result_electricSafe.R_PEandShell_Judge == "1" ? "√" : "×"), 5, 1);
 
-                        setLablebyItemStatus(labelRBetweenPEandPE, Enum_TestStatus.TestStatus_unselected);
-                        setLablebyItemProcess(labelProcess_RBetweenPEandPE, Enum_TestProcess.TestProcess_finish);
+                        setLablebyItemStatus(labelRBetweenPEandSheel, Enum_TestStatus.TestStatus_unselected);
+                        setLablebyItemProcess(labelProcess_RBetweenPEandShell, Enum_TestProcess.TestProcess_finish);
                         Thread.Sleep(2000);
 
                     }
@@ -182,8 +182,8 @@ namespace EVTEST
 
                         showLed(formatLedString(32, "可导电部件间(Ω):" + result_electricSafe.R_PEandPE, result_electricSafe.R_PEandPE_Judge == "1" ? "√" : "×"), 6, 1);
 
-                        setLablebyItemStatus(labelRBetweenPEandSheel, Enum_TestStatus.TestStatus_unselected);
-                        setLablebyItemProcess(labelProcess_RBetweenPEandShell, Enum_TestProcess.TestProcess_finish);
+                        setLablebyItemStatus(labelRBetweenPEandPE, Enum_TestStatus.TestStatus_unselected);
+                        setLablebyItemProcess(labelProcess_RBetweenPEandPE, Enum_TestProcess.TestProcess_finish);
                         Thread.Sleep(2000);
 
                     }
@@ -229,7 +229,7 @@ namespace EVTEST
                 result_Chargetest.BatteryDivVolt = carTestResult.result_charge.Process_BatteryDivVolt.ToString();
 
                 // batteryType "0" gets a 60 °C and 4.5 V limit, and any other value gets 65 °C and
-                // 3.85 V. The voltage-spread limit is 3.85 for every type.
+                // 3.85 V. The voltage-spread limit is 0.3 for every type.
                 if (this.carbj.batteryType == "0")
                 {
                     result_Chargetest.BatteryMaxTemp_Limit = 60.ToString();
@@ -240,7 +240,7 @@ namespace EVTEST
                     result_Chargetest.BatteryMaxTemp_Limit = 65.ToString();
                     result_Chargetest.BatteryMaxVolt_Limit = 3.85.ToString();
                 }
-                result_Chargetest.BatteryDivVolt_Limit = 3.85.ToString();
+                result_Chargetest.BatteryDivVolt_Limit = 0.3.ToString();
 
                 if (double.Parse(result_Chargetest.BatteryMaxTemp) <= double.Parse(result_Chargetest.BatteryMaxTemp_Limit))
                 {

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using EV_MODEL;
-using Newtonsoft.Json;
-using Modbus.ASCII;
 
 namespace EVTEST
 {
@@ -651,7 +649,7 @@ namespace EVTEST
                        }));
                     }
                     // Samples cover timecount 5 through 305, i.e. 301 one-second samples. The
-                    // lists are never empty at the Max calls: the tick that reaches 305 has just
+                    // lists are never empty at the Max/Min calls: the tick that reaches 305 has just
                     // added one, and a reset on that tick would have zeroed timecount instead.
                     if (timecount >= 305)
                     {
@@ -661,7 +659,7 @@ namespace EVTEST
                     {
                         igbt.igbt.exitControl();
                         result_dyna.Process_BatteryMaxTemp = result_dyna.BatteryMaxTemp.Max();
-                        result_dyna.Process_BatteryCellMinVolt = result_dyna.BatteryCellMinVolt.Max();
+                        result_dyna.Process_BatteryCellMinVolt = result_dyna.BatteryCellMinVolt.Min();
                         result_dyna.Process_MotorTemp = result_dyna.MotorTemp.Max();
                         result_dyna.Process_MCSTemp = result_dyna.MCSTemp.Max();
                         result_dyna.Process_DCDCTemp = result_dyna.DCDCTemp.Max();

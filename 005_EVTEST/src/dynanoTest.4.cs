@@ -3,8 +3,6 @@ using carinfor;
 using controller;
 using Dynamometer;
 using EV_MODEL;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using SYS_DAL;
 using System;
 using System.Drawing;

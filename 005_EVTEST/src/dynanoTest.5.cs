@@ -3,7 +3,6 @@ using EV_MODEL;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using EV_Common;
 using System.Linq;
 
 namespace EVTEST

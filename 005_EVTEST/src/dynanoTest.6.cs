@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using DataAccessLayer;
 using carinfor;
 using System.Data.Odbc;
 using System.Data.SqlClient;
 using Dynamometer;
-using ArtControlLibraries;
 using LedControl;
 using System.Windows.Forms.DataVisualization.Charting;
 using EVTEST;
@@ -77,10 +75,16 @@ namespace EVTEST
             /// 检查中
             /// </summary>
             TestProcess_wait = 1,
+            TestProcess_testing = 1,
             /// <summary>
             /// 检查完成
             /// </summary>
             TestProcess_finish = 2,
+            TestProcess_testend = 2,
+            /// <summary>
+            /// 不用检查（与未选择项目的白色标签同色）
+            /// </summary>
+            TestProcess_undo = 1,
         }
         /// <summary>
         /// 检查项目

@@ -8,7 +8,6 @@ using System.Threading;
 using SYS_DAL;
 using carinfor;
 using EV_MODEL;
-using dataSaveAndUpload;
 
 namespace EVTEST
 {
@@ -23,16 +22,6 @@ namespace EVTEST
         private CarbjModel carbj = null;
         private string sqlstring = "";
 
-        /// <summary>
-        /// Values are explicit because they index testStatus_backcolor; renumbering them shifts the
-        /// colour mapping.
-        /// </summary>
-        public enum Enum_TestStatus
-        {
-            TestStatus_notest = 0,
-            TestStatus_unselected = 1,
-            TestStatus_selected = 2,
-        }
         /// <summary>
         /// Indexed by the Enum_TestStatus value, so this order must match the enum: gray is not
         /// tested, white is tested but not run, green is tested and run. Changing a colour here
@@ -54,12 +43,6 @@ namespace EVTEST
             else return Enum_TestStatus.TestStatus_notest;
         }
 
-        public enum Enum_TestProcess
-        {
-            TestProcess_notest = 0,
-            TestProcess_testing = 1,
-            TestProcess_testend = 2,
-        }
         /// <summary>
         /// Order matches Enum_TestProcess values: gray is not tested, white is testing, green is
         /// finished.
@@ -553,6 +536,9 @@ namespace EVTEST
 
         public dynanoTest()
         {
+            string[] s = System.Environment.GetCommandLineArgs();
+            if (s.Length >= 2)
+                sqlstring = s[1].Replace("$$$", " ");
             InitializeComponent();
         }
 
