@@ -6,6 +6,8 @@ cd "$(dirname "$0")/.."
 dotnet build Program.slnx -nologo -v q || exit 1
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472" -name xunit.console.exe | head -n 1)
 export MONO_IOMAP=all
+# The serial stand-in's pseudo-terminals need the modem-line shim (stubs/ptyshim) in the test runner.
+[ -f bin/ptyshim.so ] && export LD_PRELOAD="$PWD/bin/ptyshim.so"
 total=0; failed=0; status=0
 for dll in tests/bin/*/*.Tests.dll; do
     name=$(basename "$dll" .dll)

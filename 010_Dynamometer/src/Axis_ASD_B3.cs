@@ -188,7 +188,8 @@ namespace Dynamometer
             byte[] buf2 = new byte[100];
             // Drops stale input first so that an old reply is not taken as the answer to this
             // request.
-            ComPort_2.Read(buf2, 0, ComPort_2.BytesToRead);
+            // Under Mono a Read of 0 bytes waits for input, so it runs only when some is there.
+            if (ComPort_2.BytesToRead > 0) ComPort_2.Read(buf2, 0, ComPort_2.BytesToRead);
             byte[] data ={ 0x01, 0x03, (byte)((regadd >> 8)), (byte)(regadd), 0x00, wordscount, 0, 0 };
             UInt16 crc_val = 0;
             crc_val = crc_cal_val(data, 6);
@@ -228,7 +229,7 @@ namespace Dynamometer
         {
             Thread.Sleep(10);
             byte[] buf = new byte[100];
-            ComPort_2.Read(buf, 0, ComPort_2.BytesToRead);
+            if (ComPort_2.BytesToRead > 0) ComPort_2.Read(buf, 0, ComPort_2.BytesToRead);
             // Function 0x10 writes 2 registers (4 data bytes) starting at 0x0600 + 4 × prNo. PR#1
             // starts at 0x0604 and PR#2 at 0x0608.
             byte[] data ={ 0x01, 0x10, 0x06, 0x04, 0x00, 0x02, 0x04, 0x00, 0x02, 0x00, 0x06, 0x00, 0x00 };
@@ -287,7 +288,7 @@ namespace Dynamometer
         {
             Thread.Sleep(10);
             byte[] buf = new byte[100];
-            ComPort_2.Read(buf, 0, ComPort_2.BytesToRead);
+            if (ComPort_2.BytesToRead > 0) ComPort_2.Read(buf, 0, ComPort_2.BytesToRead);
             byte[] data ={ 0x01, 0x10, 0x06, 0x06, 0x00, 0x02, 0x04, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             //开始地址
             UInt16 addr = (UInt16)(0x0602 + 0x0004 * prNo);
