@@ -12,6 +12,7 @@ using carinfor;
 using LedControl;
 using Dynamometer;
 using CSVcontrol;
+using Calibration;
 using ini;
 using System.Timers;
 namespace lzTest
@@ -222,7 +223,7 @@ namespace lzTest
 			}
 			else
 			{
-				if (args[0] == "auto")
+				if (args[1] == "auto")
 					isautostart = true;
 			}
 			//
