@@ -441,8 +441,8 @@ namespace NOxFiveCheck
                     this.setControlText(this.tbxNO_0_wc, "%," + num9.ToString("0"));
                     this.setControlText(this.tbxNO2_0_wc, "%," + num11.ToString("0"));
                     bool flag2 = true;
-                    bool flag3 = num9 <= 25.0;
-                    bool flag4 = num11 <= 25.0;
+                    bool flag3 = Math.Abs(num9) <= 25.0;
+                    bool flag4 = Math.Abs(num11) <= 25.0;
                     if (flag2)
                     {
                         this.setControlText(this.tbxCO2_0_pd, "合格");
@@ -487,9 +487,9 @@ namespace NOxFiveCheck
                     this.setControlText(this.tbxCO2_l_wc, num20.ToString("0.0") + "%," + num19.ToString("0.00"));
                     this.setControlText(this.tbxNO_l_wc, num22.ToString("0.0") + "%," + num21.ToString("0"));
                     this.setControlText(this.tbxNO2_l_wc, num24.ToString("0.0") + "%," + num23.ToString("0"));
-                    bool flag5 = num20 <= 5.0;
-                    bool flag6 = (num21 <= 25.0) || (num22 <= 4.0);
-                    bool flag7 = (num23 <= 25.0) || (num24 <= 4.0);
+                    bool flag5 = Math.Abs(num20) <= 5.0;
+                    bool flag6 = (Math.Abs(num21) <= 25.0) || (Math.Abs(num22) <= 4.0);
+                    bool flag7 = (Math.Abs(num23) <= 25.0) || (Math.Abs(num24) <= 4.0);
                     if (flag5)
                     {
                         this.setControlText(this.tbxCO2_l_pd, "合格");
@@ -535,9 +535,9 @@ namespace NOxFiveCheck
                     this.setControlText(this.tbxCO2_ml_wc, num32.ToString("0.0") + "%," + num31.ToString("0.00"));
                     this.setControlText(this.tbxNO_ml_wc, num34.ToString("0.0") + "%," + num33.ToString("0"));
                     this.setControlText(this.tbxNO2_ml_wc, num36.ToString("0.0") + "%," + num35.ToString("0"));
-                    bool flag8 = num32 <= 5.0;
-                    bool flag9 = (num33 <= 25.0) || (num34 <= 4.0);
-                    bool flag10 = (num35 <= 25.0) || (num36 <= 4.0);
+                    bool flag8 = Math.Abs(num32) <= 5.0;
+                    bool flag9 = (Math.Abs(num33) <= 25.0) || (Math.Abs(num34) <= 4.0);
+                    bool flag10 = (Math.Abs(num35) <= 25.0) || (Math.Abs(num36) <= 4.0);
                     if (flag8)
                     {
                         this.setControlText(this.tbxCO2_ml_pd, "合格");
@@ -583,9 +583,9 @@ namespace NOxFiveCheck
                     this.setControlText(this.tbxCO2_mh_wc, num44.ToString("0.0") + "%," + num43.ToString("0.00"));
                     this.setControlText(this.tbxNO_mh_wc, num46.ToString("0.0") + "%," + num45.ToString("0"));
                     this.setControlText(this.tbxNO2_mh_wc, num48.ToString("0.0") + "%," + num47.ToString("0"));
-                    bool flag11 = num44 <= 5.0;
-                    bool flag12 = (num45 <= 25.0) || (num46 <= 4.0);
-                    bool flag13 = (num47 <= 25.0) || (num48 <= 4.0);
+                    bool flag11 = Math.Abs(num44) <= 5.0;
+                    bool flag12 = (Math.Abs(num45) <= 25.0) || (Math.Abs(num46) <= 4.0);
+                    bool flag13 = (Math.Abs(num47) <= 25.0) || (Math.Abs(num48) <= 4.0);
                     if (flag11)
                     {
                         this.setControlText(this.tbxCO2_mh_pd, "合格");
@@ -631,9 +631,9 @@ namespace NOxFiveCheck
                     this.setControlText(this.tbxCO2_h_wc, num56.ToString("0.0") + "%," + num55.ToString("0.00"));
                     this.setControlText(this.tbxNO_h_wc, num58.ToString("0.0") + "%," + num57.ToString("0"));
                     this.setControlText(this.tbxNO2_h_wc, num60.ToString("0.0") + "%," + num59.ToString("0"));
-                    bool flag14 = num56 <= 5.0;
-                    bool flag15 = (num57 <= 25.0) || (num58 <= 4.0);
-                    bool flag16 = (num59 <= 25.0) || (num60 <= 4.0);
+                    bool flag14 = Math.Abs(num56) <= 5.0;
+                    bool flag15 = (Math.Abs(num57) <= 25.0) || (Math.Abs(num58) <= 4.0);
+                    bool flag16 = (Math.Abs(num59) <= 25.0) || (Math.Abs(num60) <= 4.0);
                     if (flag14)
                     {
                         this.setControlText(this.tbxCO2_h_pd, "合格");

@@ -11,185 +11,6 @@ namespace NOxFiveCheck
 {
     public partial class NOxFiveCheck : Form
     {
-        //添加声明检查线程
-        Thread th_high;
-        Thread th_low;
-        Thread th_zero;
-        Thread th_midlow;
-        Thread th_midhigh;
-        Thread tl_fq;
-        Thread th_leak;
-        Thread th_singlecheck;
-
-        /// <summary>
-        /// 声明开始检漏 高气 低气 零气 中低气 中高气 测控线程结束 按钮
-        /// </summary>
-        #region 声明按钮
-        internal TextBox tbxNO_h_pd;
-        internal TextBox tbxCO2_h_pd;
-        private Button buttonhighcali;
-        internal TextBox tbxNO_h_wc;
-        internal TextBox tbxCO2_h_wc;
-        private Button buttonMidLow;
-        private Button buttonMidHigh;
-        internal TextBox tbxNO_h_scz;
-        internal TextBox tbxNO_h_bzz;
-        internal TextBox tbxCO2_h_scz;
-        internal TextBox tbxCO2_h_bzz;
-        private Panel panelLow;
-        private Label labelLow;
-        internal TextBox tbxNO_mh_pd;
-        internal TextBox tbxCO2_mh_pd;
-        private Button buttonmidhighcali;
-        internal TextBox tbxNO_mh_wc;
-        internal TextBox tbxCO2_mh_wc;
-        private Panel panelTs;
-        private Label labelTs;
-        private Panel panelItem;
-        private Label labelItem;
-        internal TextBox tbxNO_mh_scz;
-        internal TextBox tbxNO_mh_bzz;
-        internal TextBox tbxCO2_mh_scz;
-        internal TextBox tbxCO2_mh_bzz;
-        private Button buttonLow;
-        private Button buttonHigh;
-        private Button buttonZero;
-        internal TextBox tbxNO_ml_pd;
-        internal TextBox tbxCO2_ml_pd;
-        internal TextBox tbxNO_ml_wc;
-        internal TextBox tbxCO2_ml_wc;
-        internal TextBox tbxNO_ml_scz;
-        internal TextBox tbxNO_ml_bzz;
-        internal TextBox tbxCO2_ml_scz;
-        internal TextBox tbxCO2_ml_bzz;
-        internal TextBox tbxNO_l_pd;
-        internal TextBox tbxCO2_l_pd;
-        private Button buttonlowcali;
-        internal TextBox tbxNO_l_wc;
-        internal TextBox tbxCO2_l_wc;
-        internal TextBox tbxNO_l_scz;
-        internal TextBox tbxNO_l_bzz;
-        internal TextBox tbxCO2_l_scz;
-        internal TextBox tbxCO2_l_bzz;
-        private Button buttonmidlowcali;
-        internal TextBox tbxNO_0_pd;
-        internal TextBox tbxCO2_0_pd;
-        private Button buttonzerocali;
-        internal TextBox tbxNO_0_wc;
-        internal TextBox tbxCO2_0_wc;
-        internal TextBox tbxNO_0_scz;
-        internal TextBox tbxNO_0_bzz;
-        internal TextBox tbxCO2_0_scz;
-        internal TextBox tbxCO2_0_bzz;
-        private Button buttonLeakCheck;
-        internal TextBox textBoxFxy_jljg;
-        internal TextBox LabelFQYJL;
-        internal TextBox tbxNO2_ml_pd;
-        internal TextBox tbxNO2_ml_wc;
-        internal TextBox tbxNO2_ml_scz;
-        internal TextBox tbxNO2_ml_bzz;
-        internal TextBox tbxNO2_l_pd;
-        internal TextBox tbxNO2_l_wc;
-        internal TextBox tbxNO2_l_scz;
-        internal TextBox tbxNO2_l_bzz;
-        internal TextBox tbxNO2_0_pd;
-        internal TextBox tbxNO2_0_wc;
-        internal TextBox tbxNO2_0_scz;
-        internal TextBox tbxNO2_0_bzz;
-        internal TextBox tbxNO2_mh_pd;
-        internal TextBox tbxNO2_mh_wc;
-        internal TextBox tbxNO2_mh_scz;
-        internal TextBox tbxNO2_mh_bzz;
-        internal TextBox tbxNO2_h_pd;
-        internal TextBox tbxNO2_h_wc;
-        internal TextBox tbxNO2_h_scz;
-        internal TextBox tbxNO2_h_bzz;
-        private RadioButton radioButton1;
-        private Button buttonTest;
-        #endregion
-        #region 定义
-
-        /// <summary>
-        /// Every analyser command and status read in this form goes through this one instance.
-        /// </summary>
-        private Exhaust.NOxParent noxtest;//声明动态link库
-        /// <summary>
-        /// Set to false while the leak test runs and back to true when it ends or is stopped.
-        /// </summary>
-        bool yd_Status;                //声明动态链接库是不是忙碌
-        /// <summary>
-        /// Set to false by every check when it finishes and by the stop button.
-        /// </summary>
-        bool isBusy;                    //声明检查是不是忙碌
-        //实时数据
-        double ydj_realdata_CO2;            //声明实时CO2浓度
-        /// <summary>
-        /// The check loops sample these fields; nothing in the check methods writes them.
-        /// </summary>
-        double ydj_realdata_NO;             //声明实时NO浓度
-        double ydj_realdata_NO2;             //声明实时NO2浓度
-                                             //检查标记
-        bool isCali;                         //声明正在检查
-
-        DateTime lowstarttime;              //声明低气检查开始时间
-        DateTime highstarttime;             //声明高气检查开始时间
-        DateTime midlowstarttime;              //声明中低气检查开始时间
-        DateTime midhighstarttime;             //声明中高气检查开始时间
-        DateTime zerostarttime;              //声明零气检查开始时间
-        bool hassaved_leak;
-        bool hassaved_low;
-        bool hassaved_midlow;
-        bool hassaved_midhigh;
-        bool hassaved_high;
-
-        #region 高气检查数据列表
-        List<double> H_nox_CO2_list;
-        List<double> H_nox_NO_list;
-        List<double> H_nox_NO2_list;
-        List<string> H_nox_Time_list;
-        List<string> H_nox_Status_list;
-        #endregion
-
-        #region 低气检查数据列表
-        List<double> L_nox_CO2_list;
-        List<double> L_nox_NO_list;
-        List<double> L_nox_NO2_list;
-        List<string> L_nox_Time_list;
-        List<string> L_nox_Status_list;
-        #endregion
-
-        #region 中高气检查数据列表
-        List<double> MH_nox_CO2_list;
-        List<double> MH_nox_NO_list;
-        List<double> MH_nox_NO2_list;
-        List<string> MH_nox_Time_list;
-        List<string> MH_nox_Status_list;
-        #endregion
-
-        #region 中低气检查数据列表
-        List<double> ML_nox_CO2_list;
-        List<double> ML_nox_NO_list;
-        List<double> ML_nox_NO2_list;
-        List<string> ML_nox_Time_list;
-        List<string> ML_nox_Status_list;
-        #endregion
-
-        #region 零气检查数据列表
-        List<double> Z_nox_CO2_list;
-        List<double> Z_nox_NO_list;
-        List<double> Z_nox_NO2_list;
-        List<string> Z_nox_Time_list;
-        List<string> Z_nox_Status_list;
-        #endregion
-
-        DateTime leakstarttime;          //声明检漏开始时间
-
-        DateTime lowendtime;              //声明低气检查结束时间
-        DateTime highendtime;             //声明高气检查结束时间
-        DateTime midlowendtime;              //声明中低气检查结束时间
-        DateTime midhighendtime;             //声明中高气检查结束时间
-        DateTime zeroendtime;              //声明零气检查结束时间
-        #endregion
 
         #region 检漏
         /// <summary>
@@ -414,7 +235,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
 
-            Msg(labelLow, panelLow, "零气检查：完毕", false);
+            Msg(labelZero, panelZero, "零气检查：完毕", false);
             zeroendtime = DateTime.Now;
 
             // isBusy is cleared last, after every button is enabled again.
@@ -647,7 +468,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
 
-            Msg(labelLow, panelLow, "中低气检查：完毕", false);
+            Msg(labelMidLow, panel5, "中低气检查：完毕", false);
             midlowendtime = DateTime.Now;
 
             hassaved_midlow = false;
@@ -752,7 +573,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
 
-            Msg(labelLow, panelLow, "高气检查：完毕", false);
+            Msg(labelHigh, panelHigh, "高气检查：完毕", false);
             highendtime = DateTime.Now;
 
             hassaved_high = false;
@@ -858,7 +679,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
 
-            Msg(labelLow, panelLow, "中高气检查：完毕", false);
+            Msg(labelMidHigh, panel6, "中高气检查：完毕", false);
             midhighendtime = DateTime.Now;
 
             hassaved_midhigh = false;
@@ -867,7 +688,6 @@ namespace NOxFiveCheck
         #endregion
 
         #region 声明页面属性方法
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// 清理所有正在使用的资源。
