@@ -922,6 +922,8 @@ namespace fqyFiveCheck
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
+            setControlEnable(buttonMidHigh, true);
+            setControlEnable(buttonMidLow, true);
             Msg(labelZero, panelZero, "零气：完毕", false);
             isBusy = false;
         }

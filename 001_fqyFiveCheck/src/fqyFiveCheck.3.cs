@@ -1,0 +1,635 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using carinfor;
+using Exhaust;
+
+namespace fqyFiveCheck
+{
+    public partial class fqyFiveCheck : Form
+    {
+        public delegate void wtlsb(Label Msgowner, string Msgstr, bool Update_DB);
+        public delegate void wtlp(Label Msgowner, Panel Msgfather);
+
+        #region UI刷新
+        public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, bool IsDisplay)
+        {
+            BeginInvoke(new wtlsb(Msg_Show), Msgowner, Msgstr, IsDisplay);//第一次信息显示
+            BeginInvoke(new wtlp(Msg_Position), Msgowner, Msgfather);//第一次位置显示
+        }
+        public void Msg_Show(Label Msgowner, string Msgstr, bool Update_DB)
+        {
+            Msgowner.Text = Msgstr;
+        }
+        public void Msg_Position(Label Msgowner, Panel Msgfather)
+        {
+            if (Msgowner.Width < Msgfather.Width)
+            {
+                Msgowner.Location = new Point((Msgfather.Width - Msgowner.Width) / 2, Msgowner.Location.Y);
+            }
+            else
+            {
+                Msgowner.Location = new Point(0, Msgowner.Location.Y);
+            }
+        }
+        /// <summary>
+        /// Marshalled through the form, not the control: under Mono a control whose handle is not
+        /// created yet (one still hidden) would else be shown from the worker thread and be bound to it.
+        /// </summary>
+        public void setControlText(Control control, string text)
+        {
+            if (InvokeRequired)
+            {
+                Action<string> actionDelegate = (x) =>
+                {
+                    control.Text = x;
+                };
+                BeginInvoke(actionDelegate, text);
+            }
+            else
+            {
+                control.Text = text;
+            }
+        }
+        public void setControlEnable(Control control, bool enable)
+        {
+            if (InvokeRequired)
+            {
+                Action<bool> actionDelegate = (x) =>
+                {
+                    control.Enabled = x;
+                };
+                BeginInvoke(actionDelegate, enable);
+            }
+            else
+            {
+                control.Enabled = enable;
+            }
+        }
+        public void setControlVisible(Control control, bool enable)
+        {
+            if (InvokeRequired)
+            {
+                Action<bool> actionDelegate = (x) =>
+                {
+                    control.Visible = x;
+                };
+                BeginInvoke(actionDelegate, enable);
+            }
+            else
+            {
+                control.Visible = enable;
+            }
+        }
+        #endregion
+
+        #region 单点检查按键
+        private void buttonZero_Click(object sender, EventArgs e)
+        {
+            startCheck(ref th_zero, zero_process);
+        }
+        private void buttonLow_Click(object sender, EventArgs e)
+        {
+            startCheck(ref th_low, low_process);
+        }
+        private void buttonMidLow_Click(object sender, EventArgs e)
+        {
+            startCheck(ref th_midlow, midlow_process);
+        }
+        private void buttonMidHigh_Click(object sender, EventArgs e)
+        {
+            startCheck(ref th_midhigh, midhigh_process);
+        }
+        private void buttonHigh_Click(object sender, EventArgs e)
+        {
+            startCheck(ref th_high, high_process);
+        }
+        /// <summary>
+        /// Like button1_Click, for one point: starts it on the thread field that buttonStop aborts.
+        /// </summary>
+        private void startCheck(ref Thread th, ThreadStart process)
+        {
+            if (isBusy)
+            {
+                MessageBox.Show("不能开始测试，其他测试正在进行");
+                return;
+            }
+            isBusy = true;
+            setControlEnable(buttonTest, false);
+            setControlEnable(buttonStart, false);
+            setControlEnable(buttonZero, false);
+            setControlEnable(buttonHigh, false);
+            setControlEnable(buttonLow, false);
+            setControlEnable(buttonMidHigh, false);
+            setControlEnable(buttonMidLow, false);
+            th = new Thread(process);
+            th.Start();
+        }
+        private void buttonO2_cali_Click(object sender, EventArgs e)
+        {
+            isCali = true;
+        }
+        private void buttonlowcali_Click(object sender, EventArgs e)
+        {
+            isCali = true;
+        }
+        private void buttonmidlowcali_Click(object sender, EventArgs e)
+        {
+            isCali = true;
+        }
+        private void buttonmidhighcali_Click(object sender, EventArgs e)
+        {
+            isCali = true;
+        }
+        private void buttonhighcali_Click(object sender, EventArgs e)
+        {
+            isCali = true;
+        }
+        #endregion
+
+        #region 保存数据
+        private void buttonSavedata_Click(object sender, EventArgs e)
+        {
+            string msg = saveData();
+            if (msg == "")
+                MessageBox.Show("没有可保存的结果，请先进行相关测试");
+            else
+                MessageBox.Show(msg);
+        }
+
+        /// <summary>
+        /// Saves whichever checks have a verdict and are not yet saved: the leak result through
+        /// analysismeterIni, each point's samples to C:/jcdatatxt/fqywdjcdata{Z,L,ML,MH,H}.csv.
+        /// Returns "" when nothing was saved.
+        /// </summary>
+        private string saveData()
+        {
+            try
+            {
+                string str = "";
+                if (LabelFQYJL.Text != "" && !hassaved_leak)
+                {
+                    str += "保存泄漏检查结果成功.\r\n";
+                    fxyLeakCheckData data = new fxyLeakCheckData
+                    {
+                        starttime = leakstarttime.ToString("yyyy-MM-dd HH:mm:ss"),
+                        leakresult = LabelFQYJL.Text == "合格" ? "1" : "0",
+                        checkresult = LabelFQYJL.Text
+                    };
+                    analysismeterini.writeFxyLeakCheckIni(data, "fqyleakcheck.ini");
+                    hassaved_leak = true;
+                }
+                if (textBoxO2pd.Text != "" && !hassaved_zero)
+                {
+                    str += "保存零点检查结果成功.\r\n";
+                    saveCSV("Z", Z_fqy_Time_list, Z_fqy_HC_list, Z_fqy_CO_list, Z_fqy_CO2_list, Z_fqy_O2_list, Z_fqy_NO_list, Z_fqy_NO2_list, Z_fqy_pef_list, Z_fqy_Status_list);
+                    hassaved_zero = true;
+                }
+                if (tbxHC_l_pd.Text != "" && !hassaved_low)
+                {
+                    str += "保存低气检查结果成功.\r\n";
+                    saveCSV("L", L_fqy_Time_list, L_fqy_HC_list, L_fqy_CO_list, L_fqy_CO2_list, L_fqy_O2_list, L_fqy_NO_list, L_fqy_NO2_list, L_fqy_pef_list, L_fqy_Status_list);
+                    hassaved_low = true;
+                }
+                if (tbxHC_ml_pd.Text != "" && !hassaved_midlow)
+                {
+                    str += "保存中低气检查结果成功.\r\n";
+                    saveCSV("ML", ML_fqy_Time_list, ML_fqy_HC_list, ML_fqy_CO_list, ML_fqy_CO2_list, ML_fqy_O2_list, ML_fqy_NO_list, ML_fqy_NO2_list, ML_fqy_pef_list, ML_fqy_Status_list);
+                    hassaved_midlow = true;
+                }
+                if (tbxHC_mh_pd.Text != "" && !hassaved_midhigh)
+                {
+                    str += "保存中高气检查结果成功.\r\n";
+                    saveCSV("MH", MH_fqy_Time_list, MH_fqy_HC_list, MH_fqy_CO_list, MH_fqy_CO2_list, MH_fqy_O2_list, MH_fqy_NO_list, MH_fqy_NO2_list, MH_fqy_pef_list, MH_fqy_Status_list);
+                    hassaved_midhigh = true;
+                }
+                if (tbxHC_h_pd.Text != "" && !hassaved_high)
+                {
+                    str += "保存高气检查结果成功.\r\n";
+                    saveCSV("H", H_fqy_Time_list, H_fqy_HC_list, H_fqy_CO_list, H_fqy_CO2_list, H_fqy_O2_list, H_fqy_NO_list, H_fqy_NO2_list, H_fqy_pef_list, H_fqy_Status_list);
+                    hassaved_high = true;
+                }
+                return str;
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("保存结果出错:" + exception.Message);
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// Writes one point's samples; with no samples (a point judged only by the F keys) no CSV
+        /// is written.
+        /// </summary>
+        private void saveCSV(string point, List<string> time, List<double> hc, List<double> co, List<double> co2, List<double> o2, List<double> no, List<double> no2, List<double> pef, List<string> status)
+        {
+            if (time.Count == 0) return;
+            DataTable table = new DataTable();
+            table.Columns.Add("Time");
+            table.Columns.Add("TimeCount");
+            table.Columns.Add("HC");
+            table.Columns.Add("CO");
+            table.Columns.Add("CO2");
+            table.Columns.Add("O2");
+            table.Columns.Add("NO");
+            table.Columns.Add("NO2");
+            table.Columns.Add("PEF");
+            table.Columns.Add("Status");
+            for (int i = 0; i < time.Count; i++)
+            {
+                DataRow row = table.NewRow();
+                row["Time"] = time[i];
+                row["TimeCount"] = i.ToString();
+                row["HC"] = hc[i].ToString("0");
+                row["CO"] = co[i].ToString("0.00");
+                row["CO2"] = co2[i].ToString("0.00");
+                row["O2"] = o2[i].ToString("0.00");
+                row["NO"] = no[i].ToString("0");
+                row["NO2"] = no2[i].ToString("0");
+                row["PEF"] = pef[i].ToString("0.000");
+                row["Status"] = status[i];
+                table.Rows.Add(row);
+            }
+            csvwriter.SaveCSV(table, "C:/jcdatatxt/fqywdjcdata" + point + ".csv");
+        }
+        #endregion
+
+        #region 中低、中高、高气检查
+        private void midlow_process()
+        {
+            ML_fqy_HC_list.Clear();
+            ML_fqy_CO_list.Clear();
+            ML_fqy_CO2_list.Clear();
+            ML_fqy_O2_list.Clear();
+            ML_fqy_NO_list.Clear();
+            ML_fqy_NO2_list.Clear();
+            ML_fqy_pef_list.Clear();
+            ML_fqy_Time_list.Clear();
+            ML_fqy_Status_list.Clear();
+            midlowstarttime = System.DateTime.Now;
+            Msg(labelItem, panelItem, "中低气检查", false);
+            isCali = false;
+            setControlVisible(buttonmidlowcali, false);
+            if (UseFqy == "fla_501")
+            {
+                fla_501.openbang();
+            }
+            else
+            {
+                fla_502.Open_testGas();
+            }
+            for (int i = 60; i >= 0; i--)
+            {
+                ML_fqy_HC_list.Add(fxy_realdata_HC);
+                ML_fqy_CO_list.Add(fxy_realdata_CO);
+                ML_fqy_CO2_list.Add(fxy_realdata_CO2);
+                ML_fqy_O2_list.Add(fxy_realdata_O2);
+                ML_fqy_NO_list.Add(fxy_realdata_NO);
+                ML_fqy_NO2_list.Add(fxy_realdata_NO2);
+                ML_fqy_pef_list.Add(fxy_realdata_pef);
+                ML_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                ML_fqy_Status_list.Add("通中低标气中");
+                if (i < 40) setControlVisible(buttonmidlowcali, true);
+                Msg(labelTs, panelTs, "开始通入检查气，等待数据稳定 " + i.ToString(), false);
+                if (isCali)
+                {
+                    break;
+                }
+                Thread.Sleep(1000);
+            }
+            setControlVisible(buttonmidlowcali, false);
+            ML_fqy_HC_list.Add(fxy_realdata_HC);
+            ML_fqy_CO_list.Add(fxy_realdata_CO);
+            ML_fqy_CO2_list.Add(fxy_realdata_CO2);
+            ML_fqy_O2_list.Add(fxy_realdata_O2);
+            ML_fqy_NO_list.Add(fxy_realdata_NO);
+            ML_fqy_NO2_list.Add(fxy_realdata_NO2);
+            ML_fqy_pef_list.Add(fxy_realdata_pef);
+            ML_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            ML_fqy_Status_list.Add("通中低标气完毕");
+
+            double hc_scz = fxy_realdata_HC;
+            double co_scz = fxy_realdata_CO;
+            double co2_scz = fxy_realdata_CO2;
+            double nox_scz = fxy_realdata_NO;
+            double no2_scz = fxy_realdata_NO2;
+            double PEFS = fxy_realdata_pef;
+            setControlText(tbxHC_ml_scz, hc_scz.ToString("0"));
+            setControlText(tbxCO_ml_scz, co_scz.ToString("0.00"));
+            setControlText(tbxCO2_ml_scz, co2_scz.ToString("0.00"));
+            setControlText(tbxNO_ml_scz, nox_scz.ToString("0"));
+            setControlText(tbxNO2_ml_scz, no2_scz.ToString("0"));
+            setControlText(tbxpef_ml_bzz, PEFS.ToString("0.000"));
+
+            double hc_bzz = double.Parse(tbxC3H8_ml_bzz.Text);
+            double HC_BZZS = Math.Round(hc_bzz * PEFS, 0);
+            setControlText(tbxHC_ml_bzz, HC_BZZS.ToString("0"));
+
+            double co_bzz = double.Parse(tbxCO_ml_bzz.Text);
+            double co2_bzz = double.Parse(tbxCO2_ml_bzz.Text);
+            double nox_bzz = double.Parse(tbxNO_ml_bzz.Text);
+            double no2_bzz = double.Parse(tbxNO2_ml_bzz.Text);
+
+            double hc_wc = hc_scz - HC_BZZS;
+            double hc_wcbfb = Math.Round(hc_wc * 100 / HC_BZZS, 1);
+            double co_wc = co_scz - co_bzz;
+            double co_wcbfb = Math.Round(co_wc * 100 / co_bzz, 1);
+            double co2_wc = co2_scz - co2_bzz;
+            double co2_wcbfb = Math.Round(co2_wc * 100 / co2_bzz, 1);
+            double nox_wc = nox_scz - nox_bzz;
+            double nox_wcbfb = Math.Round(nox_wc * 100 / nox_bzz, 1);
+            double no2_wc = no2_scz - no2_bzz;
+            double no2_wcbfb = Math.Round(no2_wc * 100 / no2_bzz, 1);
+
+            if (no2_bzz == 0)
+            {
+                no2_wc = 0;
+                no2_wcbfb = 0;
+            }
+
+            setControlText(tbxHC_ml_wc, hc_wcbfb.ToString("0.0") + "%," + hc_wc.ToString("0"));
+            setControlText(tbxCO_ml_wc, co_wcbfb.ToString("0.0") + "%," + co_wc.ToString("0.00"));
+            setControlText(tbxCO2_ml_wc, co2_wcbfb.ToString("0.0") + "%," + co2_wc.ToString("0.00"));
+            setControlText(tbxNO_ml_wc, nox_wcbfb.ToString("0.0") + "%," + nox_wc.ToString("0"));
+            setControlText(tbxNO2_ml_wc, no2_wcbfb.ToString("0.0") + "%," + no2_wc.ToString("0"));
+
+            bool HCPD = Math.Abs(hc_wc) <= 4.001 || Math.Abs(hc_wcbfb) <= 3.01;
+            bool COPD = Math.Abs(co_wc) <= 0.021 || Math.Abs(co_wcbfb) <= 3.01;
+            bool CO2PD = Math.Abs(co2_wc) <= 0.301 || Math.Abs(co2_wcbfb) <= 3.01;
+            bool NOXPD = Math.Abs(nox_wc) <= 25.001 || Math.Abs(nox_wcbfb) <= 4.01;
+            bool NO2PD = Math.Abs(no2_wc) <= 25.001 || Math.Abs(no2_wcbfb) <= 4.01;
+
+            if (HCPD) setControlText(tbxHC_ml_pd, "合格"); else setControlText(tbxHC_ml_pd, "不合格");
+            if (COPD) setControlText(tbxCO_ml_pd, "合格"); else setControlText(tbxCO_ml_pd, "不合格");
+            if (CO2PD) setControlText(tbxCO2_ml_pd, "合格"); else setControlText(tbxCO2_ml_pd, "不合格");
+            if (NOXPD) setControlText(tbxNO_ml_pd, "合格"); else setControlText(tbxNO_ml_pd, "不合格");
+            if (NO2PD) setControlText(tbxNO2_ml_pd, "合格"); else setControlText(tbxNO2_ml_pd, "不合格");
+
+            fla_502.StopBlowback();
+            Msg(labelTs, panelTs, "中低气检查完毕", true);
+            setControlEnable(buttonTest, true);
+            setControlEnable(buttonStart, true);
+            setControlEnable(buttonZero, true);
+            setControlEnable(buttonHigh, true);
+            setControlEnable(buttonLow, true);
+            setControlEnable(buttonMidHigh, true);
+            setControlEnable(buttonMidLow, true);
+            Msg(labelMidLow, panelMidLow, "中低气：完毕", false);
+            hassaved_midlow = false;
+            isBusy = false;
+        }
+
+        private void midhigh_process()
+        {
+            MH_fqy_HC_list.Clear();
+            MH_fqy_CO_list.Clear();
+            MH_fqy_CO2_list.Clear();
+            MH_fqy_O2_list.Clear();
+            MH_fqy_NO_list.Clear();
+            MH_fqy_NO2_list.Clear();
+            MH_fqy_pef_list.Clear();
+            MH_fqy_Time_list.Clear();
+            MH_fqy_Status_list.Clear();
+            midhighstarttime = System.DateTime.Now;
+            Msg(labelItem, panelItem, "中高气检查", false);
+            isCali = false;
+            setControlVisible(buttonmidhighcali, false);
+            if (UseFqy == "fla_501")
+            {
+                fla_501.openbang();
+            }
+            else
+            {
+                fla_502.Open_testGas();
+            }
+            for (int i = 60; i >= 0; i--)
+            {
+                MH_fqy_HC_list.Add(fxy_realdata_HC);
+                MH_fqy_CO_list.Add(fxy_realdata_CO);
+                MH_fqy_CO2_list.Add(fxy_realdata_CO2);
+                MH_fqy_O2_list.Add(fxy_realdata_O2);
+                MH_fqy_NO_list.Add(fxy_realdata_NO);
+                MH_fqy_NO2_list.Add(fxy_realdata_NO2);
+                MH_fqy_pef_list.Add(fxy_realdata_pef);
+                MH_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                MH_fqy_Status_list.Add("通中高标气中");
+                if (i < 40) setControlVisible(buttonmidhighcali, true);
+                Msg(labelTs, panelTs, "开始通入检查气，等待数据稳定 " + i.ToString(), false);
+                if (isCali)
+                {
+                    break;
+                }
+                Thread.Sleep(1000);
+            }
+            setControlVisible(buttonmidhighcali, false);
+            MH_fqy_HC_list.Add(fxy_realdata_HC);
+            MH_fqy_CO_list.Add(fxy_realdata_CO);
+            MH_fqy_CO2_list.Add(fxy_realdata_CO2);
+            MH_fqy_O2_list.Add(fxy_realdata_O2);
+            MH_fqy_NO_list.Add(fxy_realdata_NO);
+            MH_fqy_NO2_list.Add(fxy_realdata_NO2);
+            MH_fqy_pef_list.Add(fxy_realdata_pef);
+            MH_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            MH_fqy_Status_list.Add("通中高标气完毕");
+
+            double hc_scz = fxy_realdata_HC;
+            double co_scz = fxy_realdata_CO;
+            double co2_scz = fxy_realdata_CO2;
+            double nox_scz = fxy_realdata_NO;
+            double no2_scz = fxy_realdata_NO2;
+            double PEFS = fxy_realdata_pef;
+            setControlText(tbxHC_mh_scz, hc_scz.ToString("0"));
+            setControlText(tbxCO_mh_scz, co_scz.ToString("0.00"));
+            setControlText(tbxCO2_mh_scz, co2_scz.ToString("0.00"));
+            setControlText(tbxNO_mh_scz, nox_scz.ToString("0"));
+            setControlText(tbxNO2_mh_scz, no2_scz.ToString("0"));
+            setControlText(tbxpef_mh_bzz, PEFS.ToString("0.000"));
+
+            double hc_bzz = double.Parse(tbxC3H8_mh_bzz.Text);
+            double HC_BZZS = Math.Round(hc_bzz * PEFS, 0);
+            setControlText(tbxHC_mh_bzz, HC_BZZS.ToString("0"));
+
+            double co_bzz = double.Parse(tbxCO_mh_bzz.Text);
+            double co2_bzz = double.Parse(tbxCO2_mh_bzz.Text);
+            double nox_bzz = double.Parse(tbxNO_mh_bzz.Text);
+            double no2_bzz = double.Parse(tbxNO2_mh_bzz.Text);
+
+            double hc_wc = hc_scz - HC_BZZS;
+            double hc_wcbfb = Math.Round(hc_wc * 100 / HC_BZZS, 1);
+            double co_wc = co_scz - co_bzz;
+            double co_wcbfb = Math.Round(co_wc * 100 / co_bzz, 1);
+            double co2_wc = co2_scz - co2_bzz;
+            double co2_wcbfb = Math.Round(co2_wc * 100 / co2_bzz, 1);
+            double nox_wc = nox_scz - nox_bzz;
+            double nox_wcbfb = Math.Round(nox_wc * 100 / nox_bzz, 1);
+            double no2_wc = no2_scz - no2_bzz;
+            double no2_wcbfb = Math.Round(no2_wc * 100 / no2_bzz, 1);
+
+            if (no2_bzz == 0)
+            {
+                no2_wc = 0;
+                no2_wcbfb = 0;
+            }
+
+            setControlText(tbxHC_mh_wc, hc_wcbfb.ToString("0.0") + "%," + hc_wc.ToString("0"));
+            setControlText(tbxCO_mh_wc, co_wcbfb.ToString("0.0") + "%," + co_wc.ToString("0.00"));
+            setControlText(tbxCO2_mh_wc, co2_wcbfb.ToString("0.0") + "%," + co2_wc.ToString("0.00"));
+            setControlText(tbxNO_mh_wc, nox_wcbfb.ToString("0.0") + "%," + nox_wc.ToString("0"));
+            setControlText(tbxNO2_mh_wc, no2_wcbfb.ToString("0.0") + "%," + no2_wc.ToString("0"));
+
+            bool HCPD = Math.Abs(hc_wc) <= 4.001 || Math.Abs(hc_wcbfb) <= 3.01;
+            bool COPD = Math.Abs(co_wc) <= 0.021 || Math.Abs(co_wcbfb) <= 3.01;
+            bool CO2PD = Math.Abs(co2_wc) <= 0.301 || Math.Abs(co2_wcbfb) <= 3.01;
+            bool NOXPD = Math.Abs(nox_wc) <= 25.001 || Math.Abs(nox_wcbfb) <= 4.01;
+            bool NO2PD = Math.Abs(no2_wc) <= 25.001 || Math.Abs(no2_wcbfb) <= 4.01;
+
+            if (HCPD) setControlText(tbxHC_mh_pd, "合格"); else setControlText(tbxHC_mh_pd, "不合格");
+            if (COPD) setControlText(tbxCO_mh_pd, "合格"); else setControlText(tbxCO_mh_pd, "不合格");
+            if (CO2PD) setControlText(tbxCO2_mh_pd, "合格"); else setControlText(tbxCO2_mh_pd, "不合格");
+            if (NOXPD) setControlText(tbxNO_mh_pd, "合格"); else setControlText(tbxNO_mh_pd, "不合格");
+            if (NO2PD) setControlText(tbxNO2_mh_pd, "合格"); else setControlText(tbxNO2_mh_pd, "不合格");
+
+            fla_502.StopBlowback();
+            Msg(labelTs, panelTs, "中高气检查完毕", true);
+            setControlEnable(buttonTest, true);
+            setControlEnable(buttonStart, true);
+            setControlEnable(buttonZero, true);
+            setControlEnable(buttonHigh, true);
+            setControlEnable(buttonLow, true);
+            setControlEnable(buttonMidHigh, true);
+            setControlEnable(buttonMidLow, true);
+            Msg(labelMidHigh, panelMidHigh, "中高气：完毕", false);
+            hassaved_midhigh = false;
+            isBusy = false;
+        }
+
+        private void high_process()
+        {
+            H_fqy_HC_list.Clear();
+            H_fqy_CO_list.Clear();
+            H_fqy_CO2_list.Clear();
+            H_fqy_O2_list.Clear();
+            H_fqy_NO_list.Clear();
+            H_fqy_NO2_list.Clear();
+            H_fqy_pef_list.Clear();
+            H_fqy_Time_list.Clear();
+            H_fqy_Status_list.Clear();
+            highstarttime = System.DateTime.Now;
+            Msg(labelItem, panelItem, "高气检查", false);
+            isCali = false;
+            setControlVisible(buttonhighcali, false);
+            if (UseFqy == "fla_501")
+            {
+                fla_501.openbang();
+            }
+            else
+            {
+                fla_502.Open_testGas();
+            }
+            for (int i = 60; i >= 0; i--)
+            {
+                H_fqy_HC_list.Add(fxy_realdata_HC);
+                H_fqy_CO_list.Add(fxy_realdata_CO);
+                H_fqy_CO2_list.Add(fxy_realdata_CO2);
+                H_fqy_O2_list.Add(fxy_realdata_O2);
+                H_fqy_NO_list.Add(fxy_realdata_NO);
+                H_fqy_NO2_list.Add(fxy_realdata_NO2);
+                H_fqy_pef_list.Add(fxy_realdata_pef);
+                H_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                H_fqy_Status_list.Add("通高标气中");
+                if (i < 40) setControlVisible(buttonhighcali, true);
+                Msg(labelTs, panelTs, "开始通入检查气，等待数据稳定 " + i.ToString(), false);
+                if (isCali)
+                {
+                    break;
+                }
+                Thread.Sleep(1000);
+            }
+            setControlVisible(buttonhighcali, false);
+            H_fqy_HC_list.Add(fxy_realdata_HC);
+            H_fqy_CO_list.Add(fxy_realdata_CO);
+            H_fqy_CO2_list.Add(fxy_realdata_CO2);
+            H_fqy_O2_list.Add(fxy_realdata_O2);
+            H_fqy_NO_list.Add(fxy_realdata_NO);
+            H_fqy_NO2_list.Add(fxy_realdata_NO2);
+            H_fqy_pef_list.Add(fxy_realdata_pef);
+            H_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            H_fqy_Status_list.Add("通高标气完毕");
+
+            double hc_scz = fxy_realdata_HC;
+            double co_scz = fxy_realdata_CO;
+            double co2_scz = fxy_realdata_CO2;
+            double nox_scz = fxy_realdata_NO;
+            double no2_scz = fxy_realdata_NO2;
+            double PEFS = fxy_realdata_pef;
+            setControlText(tbxHC_h_scz, hc_scz.ToString("0"));
+            setControlText(tbxCO_h_scz, co_scz.ToString("0.00"));
+            setControlText(tbxCO2_h_scz, co2_scz.ToString("0.00"));
+            setControlText(tbxNO_h_scz, nox_scz.ToString("0"));
+            setControlText(tbxNO2_h_scz, no2_scz.ToString("0"));
+            setControlText(tbxpef_h_bzz, PEFS.ToString("0.000"));
+
+            double hc_bzz = double.Parse(tbxC3H8_h_bzz.Text);
+            double HC_BZZS = Math.Round(hc_bzz * PEFS, 0);
+            setControlText(tbxHC_h_bzz, HC_BZZS.ToString("0"));
+
+            double co_bzz = double.Parse(tbxCO_h_bzz.Text);
+            double co2_bzz = double.Parse(tbxCO2_h_bzz.Text);
+            double nox_bzz = double.Parse(tbxNO_h_bzz.Text);
+            double no2_bzz = double.Parse(tbxNO2_h_bzz.Text);
+
+            double hc_wc = hc_scz - HC_BZZS;
+            double hc_wcbfb = Math.Round(hc_wc * 100 / HC_BZZS, 1);
+            double co_wc = co_scz - co_bzz;
+            double co_wcbfb = Math.Round(co_wc * 100 / co_bzz, 1);
+            double co2_wc = co2_scz - co2_bzz;
+            double co2_wcbfb = Math.Round(co2_wc * 100 / co2_bzz, 1);
+            double nox_wc = nox_scz - nox_bzz;
+            double nox_wcbfb = Math.Round(nox_wc * 100 / nox_bzz, 1);
+            double no2_wc = no2_scz - no2_bzz;
+            double no2_wcbfb = Math.Round(no2_wc * 100 / no2_bzz, 1);
+
+            if (no2_bzz == 0)
+            {
+                no2_wc = 0;
+                no2_wcbfb = 0;
+            }
+
+            setControlText(tbxHC_h_wc, hc_wcbfb.ToString("0.0") + "%," + hc_wc.ToString("0"));
+            setControlText(tbxCO_h_wc, co_wcbfb.ToString("0.0") + "%," + co_wc.ToString("0.00"));
+            setControlText(tbxCO2_h_wc, co2_wcbfb.ToString("0.0") + "%," + co2_wc.ToString("0.00"));
+            setControlText(tbxNO_h_wc, nox_wcbfb.ToString("0.0") + "%," + nox_wc.ToString("0"));
+            setControlText(tbxNO2_h_wc, no2_wcbfb.ToString("0.0") + "%," + no2_wc.ToString("0"));
+
+            bool HCPD = Math.Abs(hc_wc) <= 4.001 || Math.Abs(hc_wcbfb) <= 3.01;
+            bool COPD = Math.Abs(co_wc) <= 0.021 || Math.Abs(co_wcbfb) <= 3.01;
+            bool CO2PD = Math.Abs(co2_wc) <= 0.301 || Math.Abs(co2_wcbfb) <= 3.01;
+            bool NOXPD = Math.Abs(nox_wc) <= 25.001 || Math.Abs(nox_wcbfb) <= 4.01;
+            bool NO2PD = Math.Abs(no2_wc) <= 25.001 || Math.Abs(no2_wcbfb) <= 4.01;
+
+            if (HCPD) setControlText(tbxHC_h_pd, "合格"); else setControlText(tbxHC_h_pd, "不合格");
+            if (COPD) setControlText(tbxCO_h_pd, "合格"); else setControlText(tbxCO_h_pd, "不合格");
+            if (CO2PD) setControlText(tbxCO2_h_pd, "合格"); else setControlText(tbxCO2_h_pd, "不合格");
+            if (NOXPD) setControlText(tbxNO_h_pd, "合格"); else setControlText(tbxNO_h_pd, "不合格");
+            if (NO2PD) setControlText(tbxNO2_h_pd, "合格"); else setControlText(tbxNO2_h_pd, "不合格");
+
+            fla_502.StopBlowback();
+            Msg(labelTs, panelTs, "高气检查完毕", true);
+            setControlEnable(buttonTest, true);
+            setControlEnable(buttonStart, true);
+            setControlEnable(buttonZero, true);
+            setControlEnable(buttonHigh, true);
+            setControlEnable(buttonLow, true);
+            setControlEnable(buttonMidHigh, true);
+            setControlEnable(buttonMidLow, true);
+            Msg(labelHigh, panelHigh, "高气：完毕", false);
+            hassaved_high = false;
+            isBusy = false;
+        }
+        #endregion
+    }
+}
