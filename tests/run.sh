@@ -16,7 +16,7 @@ for dll in tests/bin/*/*.Tests.dll; do
     [ "${PIPESTATUS[0]}" -eq 0 ] || status=1
     line=$(grep -E "^\s*$name\s+Total:" "$log" | tail -n 1)
     if [ -z "$line" ]; then
-        echo "$name: no summary"; status=1
+        echo "$name: no summary"; status=1; failed=$((failed + 1))
     else
         t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
         e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
