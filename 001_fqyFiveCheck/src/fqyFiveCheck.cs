@@ -705,7 +705,8 @@ namespace fqyFiveCheck
         private void fqyFiveCheck_FormClosing(object sender, FormClosingEventArgs e)
         {
             // With ManualSaveData on, only a plain confirmation is asked. Otherwise an empty
-            // string from saveData() brings up the "unfinished check" prompt before exiting.
+            // string from saveData() brings up the "unfinished check" prompt before exiting;
+            // with any other result the process ends once the results are saved.
             if (equipconfig.ManualSaveData)
             {
                 if (MessageBox.Show("确认退出？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -730,6 +731,10 @@ namespace fqyFiveCheck
                     {
                         e.Cancel = true;
                     }
+                }
+                else
+                {
+                    Environment.Exit(0);
                 }
             }
         }

@@ -514,8 +514,8 @@ namespace NOxFiveCheck
             else
             {
                 // In automatic mode an empty result from saveData is taken to mean the five-point
-                // check is not finished, and the user is asked. With any other result the form
-                // closes without a prompt.
+                // check is not finished, and the user is asked. With any other result the
+                // process ends without a prompt.
                 if (saveData() == "")
                 {
                     if (MessageBox.Show("未完成五点检查，确认退出？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -526,6 +526,10 @@ namespace NOxFiveCheck
                     {
                         e.Cancel = true;
                     }
+                }
+                else
+                {
+                    Environment.Exit(0);
                 }
             }
 
