@@ -238,6 +238,8 @@ namespace NOxFiveCheck
             Msg(labelZero, panelZero, "零气检查：完毕", false);
             zeroendtime = DateTime.Now;
 
+            // Clears the saved flag, so this zero result counts as not yet saved.
+            hassaved_zero = false;
             // isBusy is cleared last, after every button is enabled again.
             isBusy = false;                  //声明不忙碌
         }

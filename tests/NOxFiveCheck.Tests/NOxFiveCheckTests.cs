@@ -227,6 +227,22 @@ namespace NOxFiveCheckTests
             Assert.Equal("1", Record("noxleakcheck.ini", "leakresult"));
         }
 
+        [Fact]
+        public void RepeatedZeroPointIsSavedAgain()
+        {
+            foreach (string no in new[] { "5", "12" })
+            {
+                Gas("gas_CO2", "0");
+                Gas("gas_NO", no);
+                Click("buttonZero");
+                ForceVerdict("buttonzerocali");
+                Idle();
+                Click("buttonSavedata");
+                CloseMessageBox();
+                Assert.Equal(no, Record("noxfivezero.ini", "noclz"));
+            }
+        }
+
         private static string Record(string file, string key)
         {
             StringBuilder sb = new StringBuilder();
