@@ -494,11 +494,11 @@ namespace NOxSingleCheck
         public void setControlVisible(Control control, bool enable)
         {
 
-            if (control.InvokeRequired)
+            if (InvokeRequired)
             {
                 Action<bool> actionDelegate = (x=>{ control.Visible = x; });
 
-                control.BeginInvoke(actionDelegate, (new object[] { (object)enable }));
+                BeginInvoke(actionDelegate, (new object[] { (object)enable }));
             }
             else
             {
