@@ -1989,7 +1989,7 @@ namespace lzTest
                 }
                 else
                 {
-                    showform.Hide();
+                    this.Invoke(new wt_void(showform.Hide));
                 }
 
 
