@@ -14,7 +14,9 @@ namespace System.Runtime.CompilerServices
 /// The tests leave their forms open, since closing one exits the program. Under Mono the test domain's
 /// unload then finalizes them, and a form's finalizer lays it out again with fonts already freed, which
 /// throws and stops the unload. Before the unload this takes the open forms, the forms they own and
-/// their controls off the finalizer queue.
+/// their controls off the finalizer queue. The unload also aborts the forms' UI threads; where the abort
+/// meets a message being handled, Mono's default answer is Application.Exit, whose FormClosing calls
+/// Environment.Exit in the middle of the unload and hangs it, so a handler takes that exception instead.
 /// </summary>
 internal static class FormsAtUnload
 {
@@ -23,6 +25,7 @@ internal static class FormsAtUnload
     {
         AppDomain.CurrentDomain.DomainUnload += delegate
         {
+            Application.ThreadException += delegate { };
             foreach (Form form in Application.OpenForms)
                 forget(form);
         };
