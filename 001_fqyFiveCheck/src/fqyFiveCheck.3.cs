@@ -261,267 +261,53 @@ namespace fqyFiveCheck
         #region 中低、中高、高气检查
         private void midlow_process()
         {
-            ML_fqy_HC_list.Clear();
-            ML_fqy_CO_list.Clear();
-            ML_fqy_CO2_list.Clear();
-            ML_fqy_O2_list.Clear();
-            ML_fqy_NO_list.Clear();
-            ML_fqy_NO2_list.Clear();
-            ML_fqy_pef_list.Clear();
-            ML_fqy_Time_list.Clear();
-            ML_fqy_Status_list.Clear();
-            midlowstarttime = System.DateTime.Now;
-            Msg(labelItem, panelItem, "中低气检查", false);
-            isCali = false;
-            setControlVisible(buttonmidlowcali, false);
-            if (UseFqy == "fla_501")
-            {
-                fla_501.openbang();
-            }
-            else
-            {
-                fla_502.Open_testGas();
-            }
-            for (int i = 60; i >= 0; i--)
-            {
-                ML_fqy_HC_list.Add(fxy_realdata_HC);
-                ML_fqy_CO_list.Add(fxy_realdata_CO);
-                ML_fqy_CO2_list.Add(fxy_realdata_CO2);
-                ML_fqy_O2_list.Add(fxy_realdata_O2);
-                ML_fqy_NO_list.Add(fxy_realdata_NO);
-                ML_fqy_NO2_list.Add(fxy_realdata_NO2);
-                ML_fqy_pef_list.Add(fxy_realdata_pef);
-                ML_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                ML_fqy_Status_list.Add("通中低标气中");
-                if (i < 40) setControlVisible(buttonmidlowcali, true);
-                Msg(labelTs, panelTs, "开始通入检查气，等待数据稳定 " + i.ToString(), false);
-                if (isCali)
-                {
-                    break;
-                }
-                Thread.Sleep(1000);
-            }
-            setControlVisible(buttonmidlowcali, false);
-            ML_fqy_HC_list.Add(fxy_realdata_HC);
-            ML_fqy_CO_list.Add(fxy_realdata_CO);
-            ML_fqy_CO2_list.Add(fxy_realdata_CO2);
-            ML_fqy_O2_list.Add(fxy_realdata_O2);
-            ML_fqy_NO_list.Add(fxy_realdata_NO);
-            ML_fqy_NO2_list.Add(fxy_realdata_NO2);
-            ML_fqy_pef_list.Add(fxy_realdata_pef);
-            ML_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            ML_fqy_Status_list.Add("通中低标气完毕");
-
-            double hc_scz = fxy_realdata_HC;
-            double co_scz = fxy_realdata_CO;
-            double co2_scz = fxy_realdata_CO2;
-            double nox_scz = fxy_realdata_NO;
-            double no2_scz = fxy_realdata_NO2;
-            double PEFS = fxy_realdata_pef;
-            setControlText(tbxHC_ml_scz, hc_scz.ToString("0"));
-            setControlText(tbxCO_ml_scz, co_scz.ToString("0.00"));
-            setControlText(tbxCO2_ml_scz, co2_scz.ToString("0.00"));
-            setControlText(tbxNO_ml_scz, nox_scz.ToString("0"));
-            setControlText(tbxNO2_ml_scz, no2_scz.ToString("0"));
-            setControlText(tbxpef_ml_bzz, PEFS.ToString("0.000"));
-
-            double hc_bzz = double.Parse(tbxC3H8_ml_bzz.Text);
-            double HC_BZZS = Math.Round(hc_bzz * PEFS, 0);
-            setControlText(tbxHC_ml_bzz, HC_BZZS.ToString("0"));
-
-            double co_bzz = double.Parse(tbxCO_ml_bzz.Text);
-            double co2_bzz = double.Parse(tbxCO2_ml_bzz.Text);
-            double nox_bzz = double.Parse(tbxNO_ml_bzz.Text);
-            double no2_bzz = double.Parse(tbxNO2_ml_bzz.Text);
-
-            double hc_wc = hc_scz - HC_BZZS;
-            double hc_wcbfb = Math.Round(hc_wc * 100 / HC_BZZS, 1);
-            double co_wc = co_scz - co_bzz;
-            double co_wcbfb = Math.Round(co_wc * 100 / co_bzz, 1);
-            double co2_wc = co2_scz - co2_bzz;
-            double co2_wcbfb = Math.Round(co2_wc * 100 / co2_bzz, 1);
-            double nox_wc = nox_scz - nox_bzz;
-            double nox_wcbfb = Math.Round(nox_wc * 100 / nox_bzz, 1);
-            double no2_wc = no2_scz - no2_bzz;
-            double no2_wcbfb = Math.Round(no2_wc * 100 / no2_bzz, 1);
-
-            if (no2_bzz == 0)
-            {
-                no2_wc = 0;
-                no2_wcbfb = 0;
-            }
-
-            setControlText(tbxHC_ml_wc, hc_wcbfb.ToString("0.0") + "%," + hc_wc.ToString("0"));
-            setControlText(tbxCO_ml_wc, co_wcbfb.ToString("0.0") + "%," + co_wc.ToString("0.00"));
-            setControlText(tbxCO2_ml_wc, co2_wcbfb.ToString("0.0") + "%," + co2_wc.ToString("0.00"));
-            setControlText(tbxNO_ml_wc, nox_wcbfb.ToString("0.0") + "%," + nox_wc.ToString("0"));
-            setControlText(tbxNO2_ml_wc, no2_wcbfb.ToString("0.0") + "%," + no2_wc.ToString("0"));
-
-            bool HCPD = Math.Abs(hc_wc) <= 4.001 || Math.Abs(hc_wcbfb) <= 3.01;
-            bool COPD = Math.Abs(co_wc) <= 0.021 || Math.Abs(co_wcbfb) <= 3.01;
-            bool CO2PD = Math.Abs(co2_wc) <= 0.301 || Math.Abs(co2_wcbfb) <= 3.01;
-            bool NOXPD = Math.Abs(nox_wc) <= 25.001 || Math.Abs(nox_wcbfb) <= 4.01;
-            bool NO2PD = Math.Abs(no2_wc) <= 25.001 || Math.Abs(no2_wcbfb) <= 4.01;
-
-            if (HCPD) setControlText(tbxHC_ml_pd, "合格"); else setControlText(tbxHC_ml_pd, "不合格");
-            if (COPD) setControlText(tbxCO_ml_pd, "合格"); else setControlText(tbxCO_ml_pd, "不合格");
-            if (CO2PD) setControlText(tbxCO2_ml_pd, "合格"); else setControlText(tbxCO2_ml_pd, "不合格");
-            if (NOXPD) setControlText(tbxNO_ml_pd, "合格"); else setControlText(tbxNO_ml_pd, "不合格");
-            if (NO2PD) setControlText(tbxNO2_ml_pd, "合格"); else setControlText(tbxNO2_ml_pd, "不合格");
-
-            fla_502.StopBlowback();
-            Msg(labelTs, panelTs, "中低气检查完毕", true);
-            setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
-            setControlEnable(buttonZero, true);
-            setControlEnable(buttonHigh, true);
-            setControlEnable(buttonLow, true);
-            setControlEnable(buttonMidHigh, true);
-            setControlEnable(buttonMidLow, true);
-            Msg(labelMidLow, panelMidLow, "中低气：完毕", false);
-            hassaved_midlow = false;
-            isBusy = false;
+            point_process("中低", ref midlowstarttime, buttonmidlowcali,
+                new[] { ML_fqy_HC_list, ML_fqy_CO_list, ML_fqy_CO2_list, ML_fqy_O2_list, ML_fqy_NO_list, ML_fqy_NO2_list, ML_fqy_pef_list }, ML_fqy_Time_list, ML_fqy_Status_list,
+                new[] { tbxHC_ml_scz, tbxCO_ml_scz, tbxCO2_ml_scz, tbxNO_ml_scz, tbxNO2_ml_scz, tbxpef_ml_bzz },
+                new[] { tbxC3H8_ml_bzz, tbxHC_ml_bzz, tbxCO_ml_bzz, tbxCO2_ml_bzz, tbxNO_ml_bzz, tbxNO2_ml_bzz },
+                new[] { tbxHC_ml_wc, tbxCO_ml_wc, tbxCO2_ml_wc, tbxNO_ml_wc, tbxNO2_ml_wc },
+                new[] { tbxHC_ml_pd, tbxCO_ml_pd, tbxCO2_ml_pd, tbxNO_ml_pd, tbxNO2_ml_pd },
+                labelMidLow, panelMidLow, ref hassaved_midlow);
         }
 
         private void midhigh_process()
         {
-            MH_fqy_HC_list.Clear();
-            MH_fqy_CO_list.Clear();
-            MH_fqy_CO2_list.Clear();
-            MH_fqy_O2_list.Clear();
-            MH_fqy_NO_list.Clear();
-            MH_fqy_NO2_list.Clear();
-            MH_fqy_pef_list.Clear();
-            MH_fqy_Time_list.Clear();
-            MH_fqy_Status_list.Clear();
-            midhighstarttime = System.DateTime.Now;
-            Msg(labelItem, panelItem, "中高气检查", false);
-            isCali = false;
-            setControlVisible(buttonmidhighcali, false);
-            if (UseFqy == "fla_501")
-            {
-                fla_501.openbang();
-            }
-            else
-            {
-                fla_502.Open_testGas();
-            }
-            for (int i = 60; i >= 0; i--)
-            {
-                MH_fqy_HC_list.Add(fxy_realdata_HC);
-                MH_fqy_CO_list.Add(fxy_realdata_CO);
-                MH_fqy_CO2_list.Add(fxy_realdata_CO2);
-                MH_fqy_O2_list.Add(fxy_realdata_O2);
-                MH_fqy_NO_list.Add(fxy_realdata_NO);
-                MH_fqy_NO2_list.Add(fxy_realdata_NO2);
-                MH_fqy_pef_list.Add(fxy_realdata_pef);
-                MH_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                MH_fqy_Status_list.Add("通中高标气中");
-                if (i < 40) setControlVisible(buttonmidhighcali, true);
-                Msg(labelTs, panelTs, "开始通入检查气，等待数据稳定 " + i.ToString(), false);
-                if (isCali)
-                {
-                    break;
-                }
-                Thread.Sleep(1000);
-            }
-            setControlVisible(buttonmidhighcali, false);
-            MH_fqy_HC_list.Add(fxy_realdata_HC);
-            MH_fqy_CO_list.Add(fxy_realdata_CO);
-            MH_fqy_CO2_list.Add(fxy_realdata_CO2);
-            MH_fqy_O2_list.Add(fxy_realdata_O2);
-            MH_fqy_NO_list.Add(fxy_realdata_NO);
-            MH_fqy_NO2_list.Add(fxy_realdata_NO2);
-            MH_fqy_pef_list.Add(fxy_realdata_pef);
-            MH_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            MH_fqy_Status_list.Add("通中高标气完毕");
-
-            double hc_scz = fxy_realdata_HC;
-            double co_scz = fxy_realdata_CO;
-            double co2_scz = fxy_realdata_CO2;
-            double nox_scz = fxy_realdata_NO;
-            double no2_scz = fxy_realdata_NO2;
-            double PEFS = fxy_realdata_pef;
-            setControlText(tbxHC_mh_scz, hc_scz.ToString("0"));
-            setControlText(tbxCO_mh_scz, co_scz.ToString("0.00"));
-            setControlText(tbxCO2_mh_scz, co2_scz.ToString("0.00"));
-            setControlText(tbxNO_mh_scz, nox_scz.ToString("0"));
-            setControlText(tbxNO2_mh_scz, no2_scz.ToString("0"));
-            setControlText(tbxpef_mh_bzz, PEFS.ToString("0.000"));
-
-            double hc_bzz = double.Parse(tbxC3H8_mh_bzz.Text);
-            double HC_BZZS = Math.Round(hc_bzz * PEFS, 0);
-            setControlText(tbxHC_mh_bzz, HC_BZZS.ToString("0"));
-
-            double co_bzz = double.Parse(tbxCO_mh_bzz.Text);
-            double co2_bzz = double.Parse(tbxCO2_mh_bzz.Text);
-            double nox_bzz = double.Parse(tbxNO_mh_bzz.Text);
-            double no2_bzz = double.Parse(tbxNO2_mh_bzz.Text);
-
-            double hc_wc = hc_scz - HC_BZZS;
-            double hc_wcbfb = Math.Round(hc_wc * 100 / HC_BZZS, 1);
-            double co_wc = co_scz - co_bzz;
-            double co_wcbfb = Math.Round(co_wc * 100 / co_bzz, 1);
-            double co2_wc = co2_scz - co2_bzz;
-            double co2_wcbfb = Math.Round(co2_wc * 100 / co2_bzz, 1);
-            double nox_wc = nox_scz - nox_bzz;
-            double nox_wcbfb = Math.Round(nox_wc * 100 / nox_bzz, 1);
-            double no2_wc = no2_scz - no2_bzz;
-            double no2_wcbfb = Math.Round(no2_wc * 100 / no2_bzz, 1);
-
-            if (no2_bzz == 0)
-            {
-                no2_wc = 0;
-                no2_wcbfb = 0;
-            }
-
-            setControlText(tbxHC_mh_wc, hc_wcbfb.ToString("0.0") + "%," + hc_wc.ToString("0"));
-            setControlText(tbxCO_mh_wc, co_wcbfb.ToString("0.0") + "%," + co_wc.ToString("0.00"));
-            setControlText(tbxCO2_mh_wc, co2_wcbfb.ToString("0.0") + "%," + co2_wc.ToString("0.00"));
-            setControlText(tbxNO_mh_wc, nox_wcbfb.ToString("0.0") + "%," + nox_wc.ToString("0"));
-            setControlText(tbxNO2_mh_wc, no2_wcbfb.ToString("0.0") + "%," + no2_wc.ToString("0"));
-
-            bool HCPD = Math.Abs(hc_wc) <= 4.001 || Math.Abs(hc_wcbfb) <= 3.01;
-            bool COPD = Math.Abs(co_wc) <= 0.021 || Math.Abs(co_wcbfb) <= 3.01;
-            bool CO2PD = Math.Abs(co2_wc) <= 0.301 || Math.Abs(co2_wcbfb) <= 3.01;
-            bool NOXPD = Math.Abs(nox_wc) <= 25.001 || Math.Abs(nox_wcbfb) <= 4.01;
-            bool NO2PD = Math.Abs(no2_wc) <= 25.001 || Math.Abs(no2_wcbfb) <= 4.01;
-
-            if (HCPD) setControlText(tbxHC_mh_pd, "合格"); else setControlText(tbxHC_mh_pd, "不合格");
-            if (COPD) setControlText(tbxCO_mh_pd, "合格"); else setControlText(tbxCO_mh_pd, "不合格");
-            if (CO2PD) setControlText(tbxCO2_mh_pd, "合格"); else setControlText(tbxCO2_mh_pd, "不合格");
-            if (NOXPD) setControlText(tbxNO_mh_pd, "合格"); else setControlText(tbxNO_mh_pd, "不合格");
-            if (NO2PD) setControlText(tbxNO2_mh_pd, "合格"); else setControlText(tbxNO2_mh_pd, "不合格");
-
-            fla_502.StopBlowback();
-            Msg(labelTs, panelTs, "中高气检查完毕", true);
-            setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
-            setControlEnable(buttonZero, true);
-            setControlEnable(buttonHigh, true);
-            setControlEnable(buttonLow, true);
-            setControlEnable(buttonMidHigh, true);
-            setControlEnable(buttonMidLow, true);
-            Msg(labelMidHigh, panelMidHigh, "中高气：完毕", false);
-            hassaved_midhigh = false;
-            isBusy = false;
+            point_process("中高", ref midhighstarttime, buttonmidhighcali,
+                new[] { MH_fqy_HC_list, MH_fqy_CO_list, MH_fqy_CO2_list, MH_fqy_O2_list, MH_fqy_NO_list, MH_fqy_NO2_list, MH_fqy_pef_list }, MH_fqy_Time_list, MH_fqy_Status_list,
+                new[] { tbxHC_mh_scz, tbxCO_mh_scz, tbxCO2_mh_scz, tbxNO_mh_scz, tbxNO2_mh_scz, tbxpef_mh_bzz },
+                new[] { tbxC3H8_mh_bzz, tbxHC_mh_bzz, tbxCO_mh_bzz, tbxCO2_mh_bzz, tbxNO_mh_bzz, tbxNO2_mh_bzz },
+                new[] { tbxHC_mh_wc, tbxCO_mh_wc, tbxCO2_mh_wc, tbxNO_mh_wc, tbxNO2_mh_wc },
+                new[] { tbxHC_mh_pd, tbxCO_mh_pd, tbxCO2_mh_pd, tbxNO_mh_pd, tbxNO2_mh_pd },
+                labelMidHigh, panelMidHigh, ref hassaved_midhigh);
         }
 
         private void high_process()
         {
-            H_fqy_HC_list.Clear();
-            H_fqy_CO_list.Clear();
-            H_fqy_CO2_list.Clear();
-            H_fqy_O2_list.Clear();
-            H_fqy_NO_list.Clear();
-            H_fqy_NO2_list.Clear();
-            H_fqy_pef_list.Clear();
-            H_fqy_Time_list.Clear();
-            H_fqy_Status_list.Clear();
-            highstarttime = System.DateTime.Now;
-            Msg(labelItem, panelItem, "高气检查", false);
+            point_process("高", ref highstarttime, buttonhighcali,
+                new[] { H_fqy_HC_list, H_fqy_CO_list, H_fqy_CO2_list, H_fqy_O2_list, H_fqy_NO_list, H_fqy_NO2_list, H_fqy_pef_list }, H_fqy_Time_list, H_fqy_Status_list,
+                new[] { tbxHC_h_scz, tbxCO_h_scz, tbxCO2_h_scz, tbxNO_h_scz, tbxNO2_h_scz, tbxpef_h_bzz },
+                new[] { tbxC3H8_h_bzz, tbxHC_h_bzz, tbxCO_h_bzz, tbxCO2_h_bzz, tbxNO_h_bzz, tbxNO2_h_bzz },
+                new[] { tbxHC_h_wc, tbxCO_h_wc, tbxCO2_h_wc, tbxNO_h_wc, tbxNO2_h_wc },
+                new[] { tbxHC_h_pd, tbxCO_h_pd, tbxCO2_h_pd, tbxNO_h_pd, tbxNO2_h_pd },
+                labelHigh, panelHigh, ref hassaved_high);
+        }
+
+        /// <summary>
+        /// One gas point run as low_process runs the low point, for the point named (中低, 中高, 高).
+        /// values: the HC, CO, CO2, O2, NO, NO2 and PEF sample lists; scz: the measured HC, CO, CO2,
+        /// NO, NO2 and PEF boxes; bzz: the C3H8, HC, CO, CO2, NO and NO2 standard boxes; wc and pd:
+        /// the HC, CO, CO2, NO and NO2 error and verdict boxes.
+        /// </summary>
+        private void point_process(string name, ref DateTime starttime, Button cali, List<double>[] values, List<string> time, List<string> status,
+            TextBox[] scz, TextBox[] bzz, TextBox[] wc, TextBox[] pd, Label label, Panel panel, ref bool hassaved)
+        {
+            foreach (List<double> list in values) list.Clear();
+            time.Clear();
+            status.Clear();
+            starttime = System.DateTime.Now;
+            Msg(labelItem, panelItem, name + "气检查", false);
             isCali = false;
-            setControlVisible(buttonhighcali, false);
+            setControlVisible(cali, false);
             if (UseFqy == "fla_501")
             {
                 fla_501.openbang();
@@ -532,16 +318,8 @@ namespace fqyFiveCheck
             }
             for (int i = 60; i >= 0; i--)
             {
-                H_fqy_HC_list.Add(fxy_realdata_HC);
-                H_fqy_CO_list.Add(fxy_realdata_CO);
-                H_fqy_CO2_list.Add(fxy_realdata_CO2);
-                H_fqy_O2_list.Add(fxy_realdata_O2);
-                H_fqy_NO_list.Add(fxy_realdata_NO);
-                H_fqy_NO2_list.Add(fxy_realdata_NO2);
-                H_fqy_pef_list.Add(fxy_realdata_pef);
-                H_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                H_fqy_Status_list.Add("通高标气中");
-                if (i < 40) setControlVisible(buttonhighcali, true);
+                addSample(values, time, status, "通" + name + "标气中");
+                if (i < 40) setControlVisible(cali, true);
                 Msg(labelTs, panelTs, "开始通入检查气，等待数据稳定 " + i.ToString(), false);
                 if (isCali)
                 {
@@ -549,16 +327,8 @@ namespace fqyFiveCheck
                 }
                 Thread.Sleep(1000);
             }
-            setControlVisible(buttonhighcali, false);
-            H_fqy_HC_list.Add(fxy_realdata_HC);
-            H_fqy_CO_list.Add(fxy_realdata_CO);
-            H_fqy_CO2_list.Add(fxy_realdata_CO2);
-            H_fqy_O2_list.Add(fxy_realdata_O2);
-            H_fqy_NO_list.Add(fxy_realdata_NO);
-            H_fqy_NO2_list.Add(fxy_realdata_NO2);
-            H_fqy_pef_list.Add(fxy_realdata_pef);
-            H_fqy_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            H_fqy_Status_list.Add("通高标气完毕");
+            setControlVisible(cali, false);
+            addSample(values, time, status, "通" + name + "标气完毕");
 
             double hc_scz = fxy_realdata_HC;
             double co_scz = fxy_realdata_CO;
@@ -566,21 +336,21 @@ namespace fqyFiveCheck
             double nox_scz = fxy_realdata_NO;
             double no2_scz = fxy_realdata_NO2;
             double PEFS = fxy_realdata_pef;
-            setControlText(tbxHC_h_scz, hc_scz.ToString("0"));
-            setControlText(tbxCO_h_scz, co_scz.ToString("0.00"));
-            setControlText(tbxCO2_h_scz, co2_scz.ToString("0.00"));
-            setControlText(tbxNO_h_scz, nox_scz.ToString("0"));
-            setControlText(tbxNO2_h_scz, no2_scz.ToString("0"));
-            setControlText(tbxpef_h_bzz, PEFS.ToString("0.000"));
+            setControlText(scz[0], hc_scz.ToString("0"));
+            setControlText(scz[1], co_scz.ToString("0.00"));
+            setControlText(scz[2], co2_scz.ToString("0.00"));
+            setControlText(scz[3], nox_scz.ToString("0"));
+            setControlText(scz[4], no2_scz.ToString("0"));
+            setControlText(scz[5], PEFS.ToString("0.000"));
 
-            double hc_bzz = double.Parse(tbxC3H8_h_bzz.Text);
+            double hc_bzz = double.Parse(bzz[0].Text);
             double HC_BZZS = Math.Round(hc_bzz * PEFS, 0);
-            setControlText(tbxHC_h_bzz, HC_BZZS.ToString("0"));
+            setControlText(bzz[1], HC_BZZS.ToString("0"));
 
-            double co_bzz = double.Parse(tbxCO_h_bzz.Text);
-            double co2_bzz = double.Parse(tbxCO2_h_bzz.Text);
-            double nox_bzz = double.Parse(tbxNO_h_bzz.Text);
-            double no2_bzz = double.Parse(tbxNO2_h_bzz.Text);
+            double co_bzz = double.Parse(bzz[2].Text);
+            double co2_bzz = double.Parse(bzz[3].Text);
+            double nox_bzz = double.Parse(bzz[4].Text);
+            double no2_bzz = double.Parse(bzz[5].Text);
 
             double hc_wc = hc_scz - HC_BZZS;
             double hc_wcbfb = Math.Round(hc_wc * 100 / HC_BZZS, 1);
@@ -599,26 +369,25 @@ namespace fqyFiveCheck
                 no2_wcbfb = 0;
             }
 
-            setControlText(tbxHC_h_wc, hc_wcbfb.ToString("0.0") + "%," + hc_wc.ToString("0"));
-            setControlText(tbxCO_h_wc, co_wcbfb.ToString("0.0") + "%," + co_wc.ToString("0.00"));
-            setControlText(tbxCO2_h_wc, co2_wcbfb.ToString("0.0") + "%," + co2_wc.ToString("0.00"));
-            setControlText(tbxNO_h_wc, nox_wcbfb.ToString("0.0") + "%," + nox_wc.ToString("0"));
-            setControlText(tbxNO2_h_wc, no2_wcbfb.ToString("0.0") + "%," + no2_wc.ToString("0"));
+            setControlText(wc[0], hc_wcbfb.ToString("0.0") + "%," + hc_wc.ToString("0"));
+            setControlText(wc[1], co_wcbfb.ToString("0.0") + "%," + co_wc.ToString("0.00"));
+            setControlText(wc[2], co2_wcbfb.ToString("0.0") + "%," + co2_wc.ToString("0.00"));
+            setControlText(wc[3], nox_wcbfb.ToString("0.0") + "%," + nox_wc.ToString("0"));
+            setControlText(wc[4], no2_wcbfb.ToString("0.0") + "%," + no2_wc.ToString("0"));
 
-            bool HCPD = Math.Abs(hc_wc) <= 4.001 || Math.Abs(hc_wcbfb) <= 3.01;
-            bool COPD = Math.Abs(co_wc) <= 0.021 || Math.Abs(co_wcbfb) <= 3.01;
-            bool CO2PD = Math.Abs(co2_wc) <= 0.301 || Math.Abs(co2_wcbfb) <= 3.01;
-            bool NOXPD = Math.Abs(nox_wc) <= 25.001 || Math.Abs(nox_wcbfb) <= 4.01;
-            bool NO2PD = Math.Abs(no2_wc) <= 25.001 || Math.Abs(no2_wcbfb) <= 4.01;
-
-            if (HCPD) setControlText(tbxHC_h_pd, "合格"); else setControlText(tbxHC_h_pd, "不合格");
-            if (COPD) setControlText(tbxCO_h_pd, "合格"); else setControlText(tbxCO_h_pd, "不合格");
-            if (CO2PD) setControlText(tbxCO2_h_pd, "合格"); else setControlText(tbxCO2_h_pd, "不合格");
-            if (NOXPD) setControlText(tbxNO_h_pd, "合格"); else setControlText(tbxNO_h_pd, "不合格");
-            if (NO2PD) setControlText(tbxNO2_h_pd, "合格"); else setControlText(tbxNO2_h_pd, "不合格");
+            bool[] passed =
+            {
+                Math.Abs(hc_wc) <= 4.001 || Math.Abs(hc_wcbfb) <= 3.01,
+                Math.Abs(co_wc) <= 0.021 || Math.Abs(co_wcbfb) <= 3.01,
+                Math.Abs(co2_wc) <= 0.301 || Math.Abs(co2_wcbfb) <= 3.01,
+                Math.Abs(nox_wc) <= 25.001 || Math.Abs(nox_wcbfb) <= 4.01,
+                Math.Abs(no2_wc) <= 25.001 || Math.Abs(no2_wcbfb) <= 4.01
+            };
+            for (int k = 0; k < passed.Length; k++)
+                setControlText(pd[k], passed[k] ? "合格" : "不合格");
 
             fla_502.StopBlowback();
-            Msg(labelTs, panelTs, "高气检查完毕", true);
+            Msg(labelTs, panelTs, name + "气检查完毕", true);
             setControlEnable(buttonTest, true);
             setControlEnable(buttonStart, true);
             setControlEnable(buttonZero, true);
@@ -626,9 +395,19 @@ namespace fqyFiveCheck
             setControlEnable(buttonLow, true);
             setControlEnable(buttonMidHigh, true);
             setControlEnable(buttonMidLow, true);
-            Msg(labelHigh, panelHigh, "高气：完毕", false);
-            hassaved_high = false;
+            Msg(label, panel, name + "气：完毕", false);
+            hassaved = false;
             isBusy = false;
+        }
+
+        /// <summary>Adds the current readings to a point's sample lists (values in point_process's order).</summary>
+        private void addSample(List<double>[] values, List<string> time, List<string> status, string state)
+        {
+            double[] now = { fxy_realdata_HC, fxy_realdata_CO, fxy_realdata_CO2, fxy_realdata_O2, fxy_realdata_NO, fxy_realdata_NO2, fxy_realdata_pef };
+            for (int k = 0; k < now.Length; k++)
+                values[k].Add(now[k]);
+            time.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            status.Add(state);
         }
         #endregion
     }
