@@ -330,7 +330,7 @@ namespace controller
                     i = (double)j * ((maxValue - minValue) / scaleMajor) + minValue;
                     str = i.ToString("0");
                     Font font1 = new System.Drawing.Font("Arial", (float)7, FontStyle.Bold);
-                    SizeF siz = gp.MeasureString(i.ToString(), font1);
+                    SizeF siz = gp.MeasureString(str, font1);
                     strwidth = siz.Width;
                     strheight = siz.Height;
                     // Labels are centred on radius 75, inside the ticks at radii 88 to 98.
