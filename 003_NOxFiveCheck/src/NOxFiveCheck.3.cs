@@ -100,6 +100,12 @@ namespace NOxFiveCheck
                 th_leak.Abort();
             if (th_singlecheck != null && th_singlecheck.IsAlive)
                 th_singlecheck.Abort();
+            if (noxtest != null) noxtest.StopAction();
+            setControlVisible(buttonzerocali, false);
+            setControlVisible(buttonlowcali, false);
+            setControlVisible(buttonmidlowcali, false);
+            setControlVisible(buttonmidhighcali, false);
+            setControlVisible(buttonhighcali, false);
             // Re-enables all seven start buttons, which an aborted check would otherwise leave
             // disabled.
             setControlEnable(buttonTest, true);
@@ -113,6 +119,34 @@ namespace NOxFiveCheck
             // Resets both busy flags, matching the state a check sets when it ends normally.
             isBusy = false;              //界面系统不忙碌
             yd_Status = true;          //系统不忙碌
+        }
+
+        /// <summary>
+        /// Tells whether every given standard box holds a number. If one does not, the running
+        /// check ends here: the gas is stopped, the buttons are enabled again and no verdict is
+        /// written.
+        /// </summary>
+        private bool standardsValid(params TextBox[] boxes)
+        {
+            double value;
+            foreach (TextBox box in boxes)
+            {
+                if (!Double.TryParse(box.Text, out value))
+                {
+                    noxtest.StopAction();
+                    Msg(labelTs, panelTs, "标准值无效", true);
+                    setControlEnable(buttonTest, true);
+                    setControlEnable(buttonLeakCheck, true);
+                    setControlEnable(buttonZero, true);
+                    setControlEnable(buttonMidLow, true);
+                    setControlEnable(buttonMidHigh, true);
+                    setControlEnable(buttonHigh, true);
+                    setControlEnable(buttonLow, true);
+                    isBusy = false;
+                    return false;
+                }
+            }
+            return true;
         }
         #endregion
 
@@ -189,9 +223,9 @@ namespace NOxFiveCheck
             setControlText(tbxCO2_0_scz, realdata_CO2.ToString("0.00"));           //显示CO2
             setControlText(tbxNO_0_scz, realdata_NO.ToString("0"));                //显示NO
             setControlText(tbxNO2_0_scz, realdata_NO2.ToString("0"));                //显示NO2
-            // The standard-value boxes must hold a number. Double.Parse throws on empty or
-            // non-numeric text, and that happens after the gas has flowed but before StopAction
-            // and the button re-enabling below.
+            // The standard-value boxes must hold a number. If any holds empty or non-numeric
+            // text, the gas is stopped, the buttons are re-enabled and no verdict is written.
+            if (!standardsValid(tbxCO2_0_bzz, tbxNO_0_bzz, tbxNO2_0_bzz)) return;
             double bzz_CO2 = Double.Parse(tbxCO2_0_bzz.Text);                 //获取 CO2标准值
             double bzz_NO = Double.Parse(tbxNO_0_bzz.Text);                   //获取 NO标准值
             double bzz_NO2 = Double.Parse(tbxNO2_0_bzz.Text);                   //获取 NO2标准值
@@ -304,6 +338,7 @@ namespace NOxFiveCheck
             double realdata_NO2 = ydj_realdata_NO2;              //声明NO2测量值
             // Same precondition as the zero check: the three low standard boxes must parse as
             // numbers.
+            if (!standardsValid(tbxCO2_l_bzz, tbxNO_l_bzz, tbxNO2_l_bzz)) return;
             double bzz_CO2 = Double.Parse(tbxCO2_l_bzz.Text);                   //获取 CO2标准值
             double bzz_NO = Double.Parse(tbxNO_l_bzz.Text);                   //获取 NO标准值
             double bzz_NO2 = Double.Parse(tbxNO2_l_bzz.Text);                   //获取 NO2标准值
@@ -427,6 +462,7 @@ namespace NOxFiveCheck
 
             // The mid-low standard boxes must parse as numbers; percent rounding and limits match
             // the low check.
+            if (!standardsValid(tbxCO2_ml_bzz, tbxNO_ml_bzz, tbxNO2_ml_bzz)) return;
             double bzz_CO2 = Double.Parse(tbxCO2_ml_bzz.Text);                   //获取 CO2标准值
             double bzz_NO = Double.Parse(tbxNO_ml_bzz.Text);                   //获取 NO标准值
             double bzz_NO2 = Double.Parse(tbxNO2_ml_bzz.Text);                   //获取 NO2标准值
@@ -534,6 +570,7 @@ namespace NOxFiveCheck
 
             // The high standard boxes must parse as numbers; limits are the same 5% CO2 and 25 or
             // 4% NO/NO2.
+            if (!standardsValid(tbxCO2_h_bzz, tbxNO_h_bzz, tbxNO2_h_bzz)) return;
             double bzz_CO2 = Double.Parse(tbxCO2_h_bzz.Text);                   //获取 CO2标准值
             double bzz_NO = Double.Parse(tbxNO_h_bzz.Text);                   //获取 NO标准值
             double bzz_NO2 = Double.Parse(tbxNO2_h_bzz.Text);                   //获取 NO2标准值
@@ -640,6 +677,7 @@ namespace NOxFiveCheck
 
             // The mid-high standard boxes must parse as numbers; judging matches the other gas
             // checks.
+            if (!standardsValid(tbxCO2_mh_bzz, tbxNO_mh_bzz, tbxNO2_mh_bzz)) return;
             double bzz_CO2 = Double.Parse(tbxCO2_mh_bzz.Text);                   //获取 CO2标准值
             double bzz_NO = Double.Parse(tbxNO_mh_bzz.Text);                   //获取 NO标准值
             double bzz_NO2 = Double.Parse(tbxNO2_mh_bzz.Text);                   //获取 NO2标准值
