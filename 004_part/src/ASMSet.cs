@@ -125,6 +125,8 @@ namespace 系统设置
             // Start from a copy of the loaded settings so values this form never shows, such as
             // Glcs, keep what was on file when the edited fields are overwritten below.
             AsmConfigInfdata asmconfignew=new AsmConfigInfdata().CopyFrom(asmconfig);
+            try
+            {
             asmconfignew.FlowTime=int.Parse(textBoxAsmFlowtime.Text);
             asmconfignew.RemainedMonitor = checkBoxRemained.Checked;
             asmconfignew.Flowback=checkBoxAsmFlowback.Checked;
@@ -155,6 +157,12 @@ namespace 系统设置
             asmconfignew.gkCacType = comboBoxGKCacType.SelectedIndex;
             asmconfignew.Glcs = asmconfig.Glcs;
             asmconfignew.gkSdjk = checkBoxGKSDJK.Checked;
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("数据输入有误,请检查.","未成功保存");
+                return;
+            }
             // asmconfig is never modified here, so it still holds the loaded values and the log
             // can compare old against new before the file is written.
             settingform.saveLog("稳态工况法配置参数", asmconfig, asmconfignew);
