@@ -170,6 +170,7 @@ namespace 系统设置
 			// read-only and keep the designer text "0", so saving always writes 0 to those fields.
 			// The same applies to the read-only O2 boxes of the other levels.
 			this.textBoxfxy_O2_0.Text = fqyconfigdata.O2_zero.ToString("0.000");
+			this.textBoxfxy_O2_1.Text = fqyconfigdata.O2_low.ToString("0.000");
 			// Values are shown to three decimals, so a stored 0.12345 loads as "0.123". Saving
 			// without editing writes 0.123, not the stored value.
 			this.textBoxfxy_CO_1.Text = fqyconfigdata.Co_low.ToString("0.000");
@@ -273,8 +274,8 @@ namespace 系统设置
 			newConfig.Hc_low = float.Parse(this.textBoxfxy_HC_1.Text);
 			newConfig.No_low = float.Parse(this.textBoxfxy_NO_1.Text);
 			newConfig.No2_low = float.Parse(this.textBoxfxy_NO2_1.Text);
-			// The low-level O2 box is never filled on load. It shows its designer text "0" until
-			// edited, and that text is what gets saved.
+			// The low-level O2 box is filled on load with the stored value, and its text is what
+			// gets saved.
 			newConfig.O2_low = float.Parse(this.textBoxfxy_O2_1.Text);
 			newConfig.Co_zero = float.Parse(this.textBoxfxy_CO_0.Text);
 			newConfig.Co2_zero = float.Parse(this.textBoxfxy_CO2_0.Text);
