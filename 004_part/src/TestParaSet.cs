@@ -154,9 +154,11 @@ namespace 系统设置
             tempequipconfig.displayJudge = checkBoxDisplayJudge.Checked;
             tempequipconfig.DriverFbl = comboBoxDriveFbl.SelectedIndex;
             tempequipconfig.WorkAutomaticMode = comboBoxWorkMode.SelectedIndex == 0;
-            // int.Parse and double.Parse throw on empty or non-numeric text. That exception leaves
-            // before saveLog and the write run, so nothing is logged or saved. The failure message
-            // below covers only a false return from writeEquipmentConfig.
+            // int.Parse and double.Parse throw on empty or non-numeric text. That exception is caught
+            // before saveLog and the write run, so nothing is logged or saved, and the input-error
+            // message is shown.
+            try
+            {
             tempequipconfig.LugdownWdsj = int.Parse(textBoxLugdownWdsj.Text);
             tempequipconfig.useJHJK = checkBoxJHJK.Checked;
             tempequipconfig.useJHSCREEN = checkBoxJH_SCREEN.Checked;
@@ -185,6 +187,17 @@ namespace 系统设置
             tempequipconfig.enableFQYSZWD = checkBoxEnableSZWD.Checked;
             tempequipconfig.deleteCarWhenStop = checkBoxdeleteCarWhenStop.Checked;
             tempequipconfig.OBDTimeLimit = int.Parse(textBoxOBDTimeLimit.Text);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+                return;
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+                return;
+            }
             // This only ever writes 80 or 85, whatever number was loaded.
             tempequipconfig.YWXZ = comboBoxYWXZ.SelectedIndex == 0 ? 80 : 85;
             tempequipconfig.YW5minType = comboBoxYW5min.SelectedIndex;
