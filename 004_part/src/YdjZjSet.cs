@@ -57,13 +57,21 @@ namespace 系统设置
             // Edits go into a separate object so ydjconfigdata still holds the loaded values and
             // can serve as the before-state for the change log.
             ydjconfigInfdata 烟度计配置信息data = new ydjconfigInfdata().CopyFrom(ydjconfigdata);
-            // Empty or non-numeric text throws here, before anything is logged or written. Parsing
+            // Empty or non-numeric text is reported here, before anything is logged or written. Parsing
             // as float first rounds to single precision, so 30.1 is stored as 30.100000381...
-            烟度计配置信息data.bz_30 = (double) float.Parse(this.textBoxSet_ydj_check30bz.Text);
-            烟度计配置信息data.bz_50 = (double) float.Parse(this.textBoxSet_ydj_check50bz.Text);
-            烟度计配置信息data.bz_70 = (double) float.Parse(this.textBoxSet_ydj_check70bz.Text);
-            烟度计配置信息data.bz_90 = (double) float.Parse(this.textBoxSet_ydj_check90bz.Text);
-            烟度计配置信息data.bz_100 = (double) float.Parse(this.textBoxSet_ydj_check100bz.Text);
+            try
+            {
+                烟度计配置信息data.bz_30 = (double) float.Parse(this.textBoxSet_ydj_check30bz.Text);
+                烟度计配置信息data.bz_50 = (double) float.Parse(this.textBoxSet_ydj_check50bz.Text);
+                烟度计配置信息data.bz_70 = (double) float.Parse(this.textBoxSet_ydj_check70bz.Text);
+                烟度计配置信息data.bz_90 = (double) float.Parse(this.textBoxSet_ydj_check90bz.Text);
+                烟度计配置信息data.bz_100 = (double) float.Parse(this.textBoxSet_ydj_check100bz.Text);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+                return;
+            }
             烟度计配置信息data.Ydj_No_0 = this.textBoxYDJ_N0_NO.Text;
             烟度计配置信息data.Ydj_No_30 = this.textBoxYDJ_N30_NO.Text;
             烟度计配置信息data.Ydj_No_50 = this.textBoxYDJ_N50_NO.Text;
