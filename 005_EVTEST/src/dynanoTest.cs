@@ -352,12 +352,12 @@ namespace EVTEST
                 Dynano_status = getItemstatus(labelDynano);
 
                 //各项目检测标签状态
-                setLablebyItemProcess(labelProcess_InsulationDC, Insulation_DC_status == Enum_TestStatus.TestStatus_unselected ? Enum_TestProcess.TestProcess_notest : Enum_TestProcess.TestProcess_testing);
-                setLablebyItemProcess(labelProcess_InsulationAC, Insulation_AC_status == Enum_TestStatus.TestStatus_unselected ? Enum_TestProcess.TestProcess_notest : Enum_TestProcess.TestProcess_testing);
-                setLablebyItemProcess(labelProcess_RBetweenPEandShell, RBetweenPEandShell_status == Enum_TestStatus.TestStatus_unselected ? Enum_TestProcess.TestProcess_notest : Enum_TestProcess.TestProcess_testing);
-                setLablebyItemProcess(labelProcess_RBetweenPEandPE, RBetweenPEandPE_status == Enum_TestStatus.TestStatus_unselected ? Enum_TestProcess.TestProcess_notest : Enum_TestProcess.TestProcess_testing);
-                setLablebyItemProcess(labelProcess_Charge, Charge_status == Enum_TestStatus.TestStatus_unselected ? Enum_TestProcess.TestProcess_notest : Enum_TestProcess.TestProcess_testing);
-                setLablebyItemProcess(labelProcess_Dynano, Dynano_status == Enum_TestStatus.TestStatus_unselected ? Enum_TestProcess.TestProcess_notest : Enum_TestProcess.TestProcess_testing);
+                setLablebyItemProcess(labelProcess_InsulationDC, Insulation_DC_status == Enum_TestStatus.TestStatus_selected ? Enum_TestProcess.TestProcess_testing : Enum_TestProcess.TestProcess_notest);
+                setLablebyItemProcess(labelProcess_InsulationAC, Insulation_AC_status == Enum_TestStatus.TestStatus_selected ? Enum_TestProcess.TestProcess_testing : Enum_TestProcess.TestProcess_notest);
+                setLablebyItemProcess(labelProcess_RBetweenPEandShell, RBetweenPEandShell_status == Enum_TestStatus.TestStatus_selected ? Enum_TestProcess.TestProcess_testing : Enum_TestProcess.TestProcess_notest);
+                setLablebyItemProcess(labelProcess_RBetweenPEandPE, RBetweenPEandPE_status == Enum_TestStatus.TestStatus_selected ? Enum_TestProcess.TestProcess_testing : Enum_TestProcess.TestProcess_notest);
+                setLablebyItemProcess(labelProcess_Charge, Charge_status == Enum_TestStatus.TestStatus_selected ? Enum_TestProcess.TestProcess_testing : Enum_TestProcess.TestProcess_notest);
+                setLablebyItemProcess(labelProcess_Dynano, Dynano_status == Enum_TestStatus.TestStatus_selected ? Enum_TestProcess.TestProcess_testing : Enum_TestProcess.TestProcess_notest);
 
                 // The load force is computed only for the dynamometer test, before the thread
                 // starts, so a failed calculation returns with no thread running and the caption
