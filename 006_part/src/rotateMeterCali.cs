@@ -537,7 +537,12 @@ namespace 转速计校准
         // 转速数据
         private void textBoxZs_bzz_Validated(object sender, EventArgs e)
         {
-            int gbzs = int.Parse(textBoxZs_bzz.Text);
+            int gbzs;
+            if (!int.TryParse(textBoxZs_bzz.Text, out gbzs))
+            {
+                textBoxZs_bzz.Text = zs_standard_arry[comboBox1.SelectedIndex].ToString();
+                return;
+            }
             int i = comboBox1.SelectedIndex;
             if (i> 0 && i < 8)
             {
