@@ -550,7 +550,7 @@ namespace NOxSingleCheck
                             t5_no = DateTime.Parse(H_nox_Time_list[i]);
                     }
                 }
-                if (t10_co2 != DateTime.MinValue)
+                if (t10_co2 != DateTime.MinValue && t5_co2 != DateTime.MinValue)
                 {
                     co2t10 = (t10_co2 - Action2_start_time).TotalMilliseconds * 0.001 - NOfxyconfigdata.timeOfPump;
                     co2t5 = (t5_co2 - Action2_start_time).TotalMilliseconds * 0.001 - NOfxyconfigdata.timeOfPump;
@@ -561,7 +561,7 @@ namespace NOxSingleCheck
                     setControlText(textBoxT5CO2, co2t5.ToString("0.00"));
                     t_ch8 = co2t5 <= t95_co2_min;
                 }
-                if (t10_no != DateTime.MinValue)
+                if (t10_no != DateTime.MinValue && t5_no != DateTime.MinValue)
                 {
                     not10 = (t10_no - Action2_start_time).TotalMilliseconds * 0.001 - NOfxyconfigdata.timeOfPump;
                     not5 = (t5_no - Action2_start_time).TotalMilliseconds * 0.001 - NOfxyconfigdata.timeOfPump;
@@ -600,7 +600,7 @@ namespace NOxSingleCheck
                             t5_no2 = DateTime.Parse(H_nox_Time_list[i]);
                     }
                 }
-                if (t10_no2 != DateTime.MinValue)
+                if (t10_no2 != DateTime.MinValue && t5_no2 != DateTime.MinValue)
                 {
                     no2t10 = (t10_no2 - Action2_start_time).TotalMilliseconds * 0.001 - NOfxyconfigdata.timeOfPump;
                     no2t5 = (t5_no2 - Action2_start_time).TotalMilliseconds * 0.001 - NOfxyconfigdata.timeOfPump;
