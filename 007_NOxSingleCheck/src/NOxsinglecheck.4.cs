@@ -693,9 +693,10 @@ namespace NOxSingleCheck
             Thread.Sleep(300);
             yd_Status = true;
             Msg(this.labelTs, this.panelTs, "高气检查完毕", true);
-            // Only these five result boxes decide whether the next step is enabled. Any box
+            // Only these six result boxes decide whether the next step is enabled. Any box
             // reading "不合格" disables it.
             if (textBoxTCO2PD.Text != "不合格" && textBoxTNOPD.Text != "不合格" &&
+                textBoxTNO2PD.Text != "不合格" &&
                 textBoxCaliCO2pd.Text != "不合格" && textBoxCaliNOpd.Text != "不合格" &&
                 textBoxCaliNO2pd.Text != "不合格")
             {
@@ -781,6 +782,10 @@ namespace NOxSingleCheck
                     ydj_NO_pj1 = ydj_NO_pj1 + ydj_NO3;
                     setControlText(this.textBoxFxy_zhNO_clz3, ydj_NO3.ToString("0"));
                 }
+                else
+                {
+                    ydj_NO_pj1 = ydj_NO_pj1 + ydj_realdata_NO;
+                }
                 yd_Status = false;
                 Thread.Sleep(300);
                 noxtest.StopAction(1);
@@ -830,6 +835,11 @@ namespace NOxSingleCheck
                 if (MessageBox.Show("NO实测误差超标准要求，可能会影响转化率结果测试，是否继续进行转化率检查？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
                     Msg(this.labelTs, this.panelTs, "转化率测试已中止 ", false);
+                    setControlEnable(this.buttonStart, true);
+                    setControlEnable(this.buttonZero, zeroenable);
+                    setControlEnable(this.buttonHigh, highenable);
+                    setControlEnable(this.buttonLow, lowenable);
+                    isBusy = false;
                     return;
                 }
             }
@@ -881,6 +891,10 @@ namespace NOxSingleCheck
                     ydj_NO23 = ydj_realdata_NO;
                     ydj_NO2_pj1 = ydj_NO2_pj1 + ydj_NO23;
                     setControlText(this.textBoxFxy_zhNO2_clz3, ydj_NO23.ToString("0"));
+                }
+                else
+                {
+                    ydj_NO2_pj1 = ydj_NO2_pj1 + ydj_realdata_NO;
                 }
                 yd_Status = false;
                 Thread.Sleep(300);
