@@ -11,6 +11,35 @@ namespace NOxSingleCheck
 {
     public partial class NOxsinglecheck : Form
     {
+        /// <summary>
+        /// Tells whether every given reference box holds a number. If one does not, the running
+        /// check ends here: the gas is stopped, the buttons are enabled again and no verdict is
+        /// written.
+        /// </summary>
+        private bool standardsValid(params TextBox[] boxes)
+        {
+            double value;
+            foreach (TextBox box in boxes)
+            {
+                if (!Double.TryParse(box.Text, out value))
+                {
+                    yd_Status = false;
+                    Thread.Sleep(300);
+                    noxtest.StopAction(0);
+                    Thread.Sleep(300);
+                    yd_Status = true;
+                    Msg(labelTs, panelTs, "标准值无效", true);
+                    setControlEnable(buttonStart, true);
+                    setControlEnable(buttonZero, zeroenable);
+                    setControlEnable(buttonHigh, highenable);
+                    setControlEnable(buttonLow, lowenable);
+                    isBusy = false;
+                    return false;
+                }
+            }
+            return true;
+        }
+
         #region NOx零气检查线程过程
 
         ///////////////////////////////////////////////////////////////////////////////
@@ -88,8 +117,9 @@ namespace NOxSingleCheck
 
             // 零气查标值
             double co20_bz, no0_bz, no20_bz;
-            // Double.Parse throws if a reference box is not a number in the current culture. That
-            // would end the worker before the gas is stopped.
+            // If a reference box is not a number in the current culture, standardsValid stops the
+            // gas and the check ends without a verdict.
+            if (!standardsValid(tbxCO2_0_bzz, tbxNO_0_bzz, tbxNO2_0_bzz)) return;
             co20_bz = Double.Parse(tbxCO2_0_bzz.Text);
             no0_bz = Double.Parse(tbxNO_0_bzz.Text);
             no20_bz = Double.Parse(tbxNO2_0_bzz.Text);
