@@ -1441,12 +1441,12 @@ namespace lzTest
                     MaxRpm_sure = false;
                     setButtonVisible(button1, true);
                     Msg(label_message, panel_msg, "测量完毕点击[确定]", true);
-                    igbt.igbt.clearKey();
+                    if (igbt != null) igbt.igbt.clearKey();
                     while (!MaxRpm_sure)
                     {
                         // With igbt version "v7.1", neither the key nor the remote channel is
                         // polled, so only the on-screen button sets MaxRpm_sure.
-                        if (equipconfig.igbtVersion != "v7.1")
+                        if (igbt != null && equipconfig.igbtVersion != "v7.1")
                         {
 
                             if(dynconfigdata.DynYkStyle==0)
@@ -1596,10 +1596,10 @@ namespace lzTest
                     MaxRpm_sure = false;
                     setButtonVisible(button1, true);
                     Msg(label_message, panel_msg, "测量完毕点击[确定]", true);
-                    igbt.igbt.clearKey();
+                    if (igbt != null) igbt.igbt.clearKey();
                     while (!MaxRpm_sure)
                     {
-                        if (equipconfig.igbtVersion != "v7.1")
+                        if (igbt != null && equipconfig.igbtVersion != "v7.1")
                         {
                             if(dynconfigdata.DynYkStyle==0)
                             {
@@ -1724,10 +1724,10 @@ namespace lzTest
                     MaxRpm_sure = false;
                     setButtonVisible(button1, true);
                     Msg(label_message, panel_msg, "测量完毕点击[确定]", true);
-                    igbt.igbt.clearKey();
+                    if (igbt != null) igbt.igbt.clearKey();
                     while (!MaxRpm_sure)
                     {
-                        if (equipconfig.igbtVersion != "v7.1")
+                        if (igbt != null && equipconfig.igbtVersion != "v7.1")
                         {
                             if(dynconfigdata.DynYkStyle==0)
                             {
@@ -1999,8 +1999,16 @@ namespace lzTest
 				Thread.Sleep(1000);
 				this.Close();
             }
-            catch
+            catch (ThreadAbortException)
             {
+			}
+            catch (Exception ex)
+            {
+                Msg(label_message, panel_msg, "检测过程出错:" + ex.Message, true);
+                zyjs_status = false;
+                SaveData_status = false;
+                JC_Status = false;
+                this.BeginInvoke(new wt_void(Ref_Button), null);
 			}
 		}
 		public void setButtonVisible(Button button, bool value)
@@ -2306,7 +2314,8 @@ namespace lzTest
 				    }
 				    else
 				    {
-					    flb_100.getRealData (ref smoke,false);
+					    if (flb_100 != null)
+						    flb_100.getRealData (ref smoke,false);
 				    }
 				    realdata_Yw= Convert.ToDouble (smoke .Yw )+equipconfig.ywBaseValue;	//取油温数据
 
