@@ -3057,9 +3057,10 @@ namespace Dynamometer
         /// <returns></returns>
         public bool startXysj(Byte itemnumber, bool isbrake, UInt16 brakeduty)
         {
-            // Only the item and duty are stored. The speeds and forces are chosen in mode 22,
-            // state 0.
+            // Only the item, brake flag and duty are stored. The speeds and forces are chosen in
+            // mode 22, state 0.
             xysjProjectNumber = itemnumber;
+            isBrakeAfterHx = isbrake;
             brakeDuty = brakeduty;
             workState = 0;
             workMode = 22;
