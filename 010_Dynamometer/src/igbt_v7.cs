@@ -105,7 +105,7 @@ namespace Dynamometer
         /// <summary>
         /// 判断循环是否继续[通讯相关]
         /// </summary>
-        static bool _continue = false;
+        bool _continue = false;
         /// <summary>
         /// 数据处理线程
         /// </summary>
@@ -403,8 +403,8 @@ namespace Dynamometer
                 #endregion
                 readThread = new Thread(Resolve);
                 ComPort_2.Open();
-                // _continue is static, so every instance shares it: closing one stops all readers,
-                // and opening one re-enables them. It must be true before Start, or the loop ends
+                // _continue belongs to this instance, so closing it stops only its own reader.
+                // It must be true before Start, or the loop ends
                 // at once.
                 _continue = true;
                 readThread.Start();
@@ -792,6 +792,7 @@ namespace Dynamometer
                         return false;
                     }
 
+                    is_CmdDemarcateForce_Ack = false;
                     cmdConetnt = ((Encoding.Default.GetBytes(PELNEVEL_Cmd_Cali_Force))).ToList();
                     cmdConetnt.Add(demarcatechanel);
                     cmdConetnt.Add((byte)0);
@@ -892,7 +893,7 @@ namespace Dynamometer
             }
             // The coefficient is kept in memory only. Nothing here writes it to dyn.ini or the
             // controller.
-            regspeedxs = (float)regspeedxxss;
+            regspeedxs = (float)(regspeedxs * regspeedxxss);
             Thread.Sleep(50);
             return true;
         }
@@ -1721,7 +1722,7 @@ namespace Dynamometer
                                 realdata.photostatus2 = ((status & 0xFD) == 0x00) ? true : false;
                                 realdata.photostatus3 = ((status & 0xFB) == 0x00) ? true : false;
                                 realdata.photostatus4 = ((status & 0xF7) == 0x00) ? true : false;
-                                realdata.photostatus = status;
+                                if (version != 1) realdata.photostatus = status;
                                 // For versions 2 to 4 status was masked to its low nibble, so key
                                 // is 0 there. It is 15 when status stayed 0xFF.
                                 realdata.key = (byte)((status >> 4) & 0x0F);
