@@ -217,7 +217,7 @@ namespace controller
                 sValue = 1.0 * i * ((maxValue - minValue) / scaleMajor) + minValue;
                 drawValue = sValue.ToString("0");
                 Font ft=new Font("Arial", 7, FontStyle.Bold);
-                SizeF textsize = gp.MeasureString(sValue.ToString(), ft);
+                SizeF textsize = gp.MeasureString(drawValue, ft);
                 digitWidth = textsize.Width;
                 digitHight = textsize.Height;
                 ptX = (int)(75 * y - digitWidth / 2);
