@@ -651,10 +651,9 @@ namespace NOxSingleCheck
             yd_Status = true;
             Msg(labelTs, panelTs, "高气检查完毕", true);
 
-            // lowenable requires none of the five listed verdict boxes to read "不合格". That
-            // includes boxes of the mode not run, which this method does not write. textBoxTNO2PD
-            // is not among them.
-            if (!(textBoxTCO2PD.Text == "不合格" || textBoxTNOPD.Text == "不合格" || textBoxCaliCO2pd.Text == "不合格" || textBoxCaliNOpd.Text == "不合格" || textBoxCaliNO2pd.Text =="不合格"))
+            // lowenable requires none of the six listed verdict boxes to read "不合格". That
+            // includes boxes of the mode not run, which this method does not write.
+            if (!(textBoxTCO2PD.Text == "不合格" || textBoxTNOPD.Text == "不合格" || textBoxTNO2PD.Text == "不合格" || textBoxCaliCO2pd.Text == "不合格" || textBoxCaliNOpd.Text == "不合格" || textBoxCaliNO2pd.Text =="不合格"))
             {
                 lowenable = true;
             }
