@@ -615,8 +615,8 @@ namespace fqyFiveCheck
         {
             // Thread.Abort raises ThreadAbortException inside the worker, so that worker's own
             // closing lines (isBusy = false, fq_Status = true, button re-enabling) never run. This
-            // handler therefore restores all of them itself after aborting every worker thread.
-            // Analyser valves and pump are left in whatever state the aborted step had set.
+            // handler therefore restores all of them itself after aborting every worker thread,
+            // and stops the analyser's gas as a finished step does.
             if (th_zero != null)
             {
                 if (th_zero.IsAlive)
@@ -675,6 +675,11 @@ namespace fqyFiveCheck
             }
 
 
+            if (fla_502 != null) fla_502.StopBlowback();
+            setControlVisible(buttonlowcali, false);
+            setControlVisible(buttonmidlowcali, false);
+            setControlVisible(buttonmidhighcali, false);
+            setControlVisible(buttonhighcali, false);
             setControlEnable(buttonTest, true);
             setControlEnable(buttonStart, true);
             setControlEnable(buttonZero, true);
