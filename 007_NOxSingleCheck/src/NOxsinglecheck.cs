@@ -832,8 +832,8 @@ namespace NOxSingleCheck
             {
                 if(th_high.IsAlive)
                 {
-                    // Abort raises ThreadAbortException inside the worker. Whatever state the
-                    // worker leaves behind is not cleaned up here.
+                    // Abort raises ThreadAbortException inside the worker. The gas and the
+                    // force buttons it leaves behind are reset below.
                     th_high.Abort();
                 }
             }
@@ -866,6 +866,15 @@ namespace NOxSingleCheck
                     tl_fq.Abort();
                 }
             }
+            yd_Status = false;
+            Thread.Sleep(300);
+            if (noxtest != null) noxtest.StopAction(0);
+            setControlVisible(buttonzerocali, false);
+            setControlVisible(buttonFxy_cali, false);
+            setControlVisible(buttonFxy_check, false);
+            setControlVisible(buttonFxy_highwd, false);
+            setControlVisible(buttonZHL, false);
+            setControlVisible(buttonZHL2, false);
 
             // buttonStart is re-enabled without conditions. The other buttons go back to the
             // command-line flags, not to the state set by the expiry checks in initYdj.
