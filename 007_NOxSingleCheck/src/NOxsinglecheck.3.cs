@@ -49,6 +49,7 @@ namespace NOxSingleCheck
             Double t90_no2_max = 4.5, t95_no2_max = 5.5, t90_no2_min = 4.7, t95_no2_min = 5.7;
             bool hj90_no_gt1 = false, lj90_no_gt1 = false;
             double co2_bz_co2val = 0, co2_bz_noval = 0, co2_bz_no2val = 0;
+            if (!standardsValid(textBoxFxy_caliCO2, textBoxFxy_caliNO, textBoxFxy_caliNO2)) return;
             double biaozhunCO2 = Convert.ToDouble(textBoxFxy_caliCO2.Text);
             double biaozhunNO = Convert.ToDouble(textBoxFxy_caliNO.Text);
             double biaozhunNO2 = Convert.ToDouble(textBoxFxy_caliNO2.Text);
@@ -431,6 +432,7 @@ namespace NOxSingleCheck
             co2_bz_co2val = ydj_realdata_CO2;
             co2_bz_noval = ydj_realdata_NO;
             co2_bz_no2val = ydj_realdata_NO2;
+            if (!standardsValid(textBoxFxy_caliCO2, textBoxFxy_caliNO, textBoxFxy_caliNO2)) return;
             if (radioButton1.Checked)
             {
                 double cha_co2 = co2_bz_co2val - Convert.ToDouble(textBoxFxy_caliCO2.Text), wc_co2 = Math.Round(cha_co2 * 100 / Convert.ToDouble(textBoxFxy_caliCO2.Text), 1);

@@ -89,8 +89,9 @@ namespace NOxSingleCheck
             bool NO_err = false;
             bool NO2_err = false;
 
-            // double.Parse throws if a span box does not hold a number in the current culture's
-            // format.
+            // A span box that does not hold a number in the current culture's format ends the
+            // check in standardsValid.
+            if (!standardsValid(textBoxFxy_caliCO2, textBoxFxy_caliNO, textBoxFxy_caliNO2)) return;
             double bzCO2 = double.Parse(this.textBoxFxy_caliCO2.Text);
             double bzNO = double.Parse(this.textBoxFxy_caliNO.Text);
             double bzNO2 = double.Parse(this.textBoxFxy_caliNO2.Text);
@@ -494,6 +495,7 @@ namespace NOxSingleCheck
             p_CO2 = ydj_realdata_CO2;
             p_NO = ydj_realdata_NO;
             p_NO2 = ydj_realdata_NO2;
+            if (!standardsValid(textBoxFxy_caliCO2, textBoxFxy_caliNO, textBoxFxy_caliNO2)) return;
             bzCO2 = double.Parse(this.textBoxFxy_caliCO2.Text);
             bzNO = double.Parse(this.textBoxFxy_caliNO.Text);
             bzNO2 = double.Parse(this.textBoxFxy_caliNO2.Text);
@@ -822,6 +824,7 @@ namespace NOxSingleCheck
             // the result is NaN.
             double ydj_NO_pj = Math.Round(ydj_NO_pj1 / NOfxyconfigdata.zhlcs, 0);
             setControlText(this.textBoxFxy_zhNO_clzAverage, ydj_NO_pj.ToString("0"));
+            if (!standardsValid(this.textBoxFxy_zhNO_bzz)) return;
             double bzz = double.Parse(this.textBoxFxy_zhNO_bzz.Text);
             double delt_zh = ydj_NO_pj - bzz;
             setControlText(this.textBoxFxy_zhNO_pc, delt_zh.ToString("0"));
@@ -924,6 +927,7 @@ namespace NOxSingleCheck
             }
             double ydj_NO2_pj = Math.Round(ydj_NO2_pj1 / NOfxyconfigdata.zhlcs, 0);
             setControlText(this.textBoxFxy_zhNO2_clzAverage, ydj_NO2_pj.ToString("0"));
+            if (!standardsValid(this.textBoxFxy_zhNO2_bzz)) return;
             double bzz2 = double.Parse(this.textBoxFxy_zhNO2_bzz.Text);
             // The NO error from the first stage is removed from the NO2 average before the
             // efficiency is worked out.

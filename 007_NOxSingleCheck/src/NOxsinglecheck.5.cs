@@ -241,6 +241,7 @@ namespace NOxSingleCheck
                         bool co_pass;
                         bool no_pass; 
                         //使用分析仪采集数据计算误差、判定
+                        if (!standardsValid(textBoxFxy_checkCO2_bzz, textBoxFxy_checkNO_bzz)) return;
                         CO2_bzz = Double.Parse(textBoxFxy_checkCO2_bzz.Text);
                         tmp2_bzz = Double.Parse(textBoxFxy_checkNO_bzz.Text);
                         CO2_error = tmp1 - CO2_bzz;
@@ -270,6 +271,7 @@ namespace NOxSingleCheck
                         bool no2_pass;
 
                         //使用分析仪采集数据计算误差、判定
+                        if (!standardsValid(textBoxFxy_checkNO2_bzz)) return;
                         tmp3_bzz = Double.Parse(textBoxFxy_checkNO2_bzz.Text);
                         tmp3_error = tmp3 - tmp3_bzz;
                         tmp3_wc = Math.Round((tmp3_error * 100) / tmp3_bzz, 1);
@@ -308,6 +310,7 @@ namespace NOxSingleCheck
                 bool no_pass; 
 
                 //使用分析仪采集数据计算误差、判定
+                if (!standardsValid(textBoxFxy_checkCO2_bzz, textBoxFxy_checkNO_bzz)) return;
                 CO2_bzz = Double.Parse(textBoxFxy_checkCO2_bzz.Text);
                 tmp2_bzz = Double.Parse(textBoxFxy_checkNO_bzz.Text);
                 CO2_error = tmp1 - CO2_bzz;
@@ -340,6 +343,7 @@ namespace NOxSingleCheck
                bool no2_pass;
 
                 //使用分析仪采集数据计算误差、判定
+                if (!standardsValid(textBoxFxy_checkNO2_bzz)) return;
                 tmp3_bzz = Double.Parse(textBoxFxy_checkNO2_bzz.Text);
                 tmp3_error = tmp3 - tmp3_bzz;
                 tmp3_wc = Math.Round((tmp3_error * 100) / tmp3_bzz, 1);
