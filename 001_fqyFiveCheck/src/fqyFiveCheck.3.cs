@@ -343,6 +343,7 @@ namespace fqyFiveCheck
             setControlText(scz[4], no2_scz.ToString("0"));
             setControlText(scz[5], PEFS.ToString("0.000"));
 
+            if (!standardsValid(bzz[0], bzz[2], bzz[3], bzz[4], bzz[5])) return;
             double hc_bzz = double.Parse(bzz[0].Text);
             double HC_BZZS = Math.Round(hc_bzz * PEFS, 0);
             setControlText(bzz[1], HC_BZZS.ToString("0"));

@@ -690,6 +690,34 @@ namespace fqyFiveCheck
             isBusy = false;
             fq_Status = true;
         }
+
+        /// <summary>
+        /// Tells whether every given reference box holds a number. If one does not, the running
+        /// check ends here: the gas is stopped, the buttons are enabled again and no verdict is
+        /// written.
+        /// </summary>
+        private bool standardsValid(params TextBox[] boxes)
+        {
+            double value;
+            foreach (TextBox box in boxes)
+            {
+                if (!double.TryParse(box.Text, out value))
+                {
+                    fla_502.StopBlowback();
+                    Msg(labelTs, panelTs, "标准值无效", true);
+                    setControlEnable(buttonTest, true);
+                    setControlEnable(buttonStart, true);
+                    setControlEnable(buttonZero, true);
+                    setControlEnable(buttonHigh, true);
+                    setControlEnable(buttonLow, true);
+                    setControlEnable(buttonMidHigh, true);
+                    setControlEnable(buttonMidLow, true);
+                    isBusy = false;
+                    return false;
+                }
+            }
+            return true;
+        }
         #endregion
 
         /// <summary>
@@ -802,9 +830,9 @@ namespace fqyFiveCheck
             // That passes under 稳态工况 (limit 5%) but fails the other standard, since 2.4% > 1.5%
             // and 0.5 > 0.1.
             double scz = Math.Round(fxy_realdata_O2, 2);
-            // double.Parse throws on empty or non-numeric text, and this runs on a worker thread.
-            // A reference of 0 makes wcbfb infinite or NaN, and then only the 0.101 absolute limit
+            // Empty or non-numeric text ends the check in standardsValid. A reference of 0 makes wcbfb infinite or NaN, and then only the 0.101 absolute limit
             // can pass.
+            if (!standardsValid(textBoxO2_bzz)) return;
             double bzz = double.Parse(textBoxO2_bzz.Text);
             double wc = scz - bzz;
             double wcbfb = Math.Round(wc * 100 / bzz, 1);
@@ -906,6 +934,7 @@ namespace fqyFiveCheck
             // Judged again after the optional calibration, using the same limits as the first
             // pass. Here the reading is not rounded before display.
             scz = fxy_realdata_O2;
+            if (!standardsValid(textBoxO2_bzz)) return;
             bzz = double.Parse(textBoxO2_bzz.Text);
             wc = scz - bzz;
             wcbfb = Math.Round(wc * 100 / bzz, 1);
@@ -1031,6 +1060,7 @@ namespace fqyFiveCheck
             setControlText(tbxNO2_l_scz, no2_scz.ToString("0"));
             setControlText(tbxpef_l_bzz, PEFS.ToString("0.000"));
 
+            if (!standardsValid(tbxC3H8_l_bzz, tbxCO_l_bzz, tbxCO2_l_bzz, tbxNO_l_bzz, tbxNO2_l_bzz)) return;
             double hc_bzz = double.Parse(tbxC3H8_l_bzz.Text);
             // The HC reference value is the propane value from the box scaled by the current PEF
             // and rounded to a whole number. For example, 200 × 0.520 gives 104, so a reading of
