@@ -64,7 +64,15 @@ public class DynSet : Form
 		}
 		destinationInf.cgjckpzz = comboBoxCgjCkpz.Text;
 		dynconfignew.DynYkStyle = comboBoxDynYkStyle.SelectedIndex;
-		dynconfignew.DynWjyktd = int.Parse(textBoxDynWjyktd.Text);
+		try
+		{
+			dynconfignew.DynWjyktd = int.Parse(textBoxDynWjyktd.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		settingform.saveLog("测功机配置参数", dynconfig, dynconfignew);
 		settingform.saveLog("检测配置参数", equipconfig, destinationInf);
 		if (configini.writeEquipmentConfig(destinationInf) && configini.writeDynConfigIni(dynconfignew))

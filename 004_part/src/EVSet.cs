@@ -83,11 +83,19 @@ public class EVSet : Form
 		destinationInf.servoXH = comboBoxServoXh.Text;
 		destinationInf.servocom = comboBoxServoCk.Text;
 		destinationInf.servocompz = comboBoxServoCkpz.Text;
-		destinationInf.servocontrolmode = int.Parse(textBoxServoControlMode.Text);
-		destinationInf.servoRelay = int.Parse(textBoxServoRelay.Text);
-		destinationInf.servoStartDistance = int.Parse(textBoxServoStartDistance.Text);
-		destinationInf.servoEndDistance = int.Parse(textBoxServoEndDistance.Text);
-		destinationInf.evRelayTime = int.Parse(textBoxEVRelayTime.Text);
+		try
+		{
+			destinationInf.servocontrolmode = int.Parse(textBoxServoControlMode.Text);
+			destinationInf.servoRelay = int.Parse(textBoxServoRelay.Text);
+			destinationInf.servoStartDistance = int.Parse(textBoxServoStartDistance.Text);
+			destinationInf.servoEndDistance = int.Parse(textBoxServoEndDistance.Text);
+			destinationInf.evRelayTime = int.Parse(textBoxEVRelayTime.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		settingform.saveLog("检测配置参数", equipconfig, destinationInf);
 		if (configini.writeEquipmentConfig(destinationInf))
 		{

@@ -60,7 +60,15 @@ public class FqySet : Form
 		}
 		destinationInf.Fqyckpzz = comboBoxFqyCkpz.Text;
 		destinationInf.isFqyNhSelfUse = checkBoxFqyNhSelfUse.Checked;
-		destinationInf.lambdaXs = double.Parse(textBoxLambdaXs.Text);
+		try
+		{
+			destinationInf.lambdaXs = double.Parse(textBoxLambdaXs.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		settingform.saveLog("检测配置参数", equipconfig, destinationInf);
 		if (configini.writeEquipmentConfig(destinationInf))
 		{

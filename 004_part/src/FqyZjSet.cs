@@ -250,8 +250,10 @@ namespace 系统设置
 			// saveLog compares newConfig against.
 			fqyconfigInfdata newConfig = new fqyconfigInfdata().CopyFrom(this.fqyconfigdata);
 			// float.Parse uses the current culture and throws FormatException on empty or
-			// non-numeric text. The exception escapes the handler before the log or write step, so
-			// nothing is saved and no message box appears.
+			// non-numeric text. The exception is caught before the log or write step, so nothing
+			// is saved and the input-error message is shown.
+			try
+			{
 			newConfig.Co_high = float.Parse(this.textBoxfxy_CO_4.Text);
 			newConfig.Co2_high = float.Parse(this.textBoxfxy_CO2_4.Text);
 			newConfig.Hc_high = float.Parse(this.textBoxfxy_HC_4.Text);
@@ -305,6 +307,12 @@ namespace 系统设置
 			newConfig.xysjStartFromPump = checkBoxXYSJ.Checked;
 			newConfig.xysjUseZeroGas = checkBoxUseZeroGasForXYSJ.Checked;
 			newConfig.timeOfPump = double.Parse(textBoxPumpTime.Text);
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+				return;
+			}
 
 			// Short format shows only the date, but Value also carries a time of day. That time is
 			// saved along with the date.

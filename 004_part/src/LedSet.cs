@@ -83,9 +83,17 @@ public class LedSet : Form
 			destinationInf.Ledck = comboBoxLedCk.Text;
 		}
 		destinationInf.LedComstring = comboBoxLedCkpz.Text;
-		destinationInf.LEDTJPH = int.Parse(textBoxLedTjph.Text);
-		destinationInf.ledrow1 = int.Parse(textBoxLedRow1.Text);
-		destinationInf.ledrow2 = int.Parse(textBoxLedRow2.Text);
+		try
+		{
+			destinationInf.LEDTJPH = int.Parse(textBoxLedTjph.Text);
+			destinationInf.ledrow1 = int.Parse(textBoxLedRow1.Text);
+			destinationInf.ledrow2 = int.Parse(textBoxLedRow2.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		destinationInf.TempInstrument = comboBoxTempInstrument.Text;
 		destinationInf.Xce100ck = comboBoxXce100Ck.Text;
 		destinationInf.Xce100Comstring = comboBoxXce100Ckpz.Text;

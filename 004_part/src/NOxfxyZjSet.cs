@@ -108,52 +108,60 @@ public class NOxfxyZjSet : Form
 	private void button1_Click(object sender, EventArgs e)
 	{
 		fqyconfigInfdata destinationInf = new fqyconfigInfdata().CopyFrom(noxconfig);
-		destinationInf.Co2_zero = float.Parse(textBoxCO2[0].Text);
-		destinationInf.No_zero = float.Parse(textBoxNO[0].Text);
-		destinationInf.No2_zero = float.Parse(textBoxNO2[0].Text);
-		destinationInf.Co2_low = float.Parse(textBoxCO2[1].Text);
-		destinationInf.No_low = float.Parse(textBoxNO[1].Text);
-		destinationInf.No2_low = float.Parse(textBoxNO2[1].Text);
-		destinationInf.Co2_midlow = float.Parse(textBoxCO2[2].Text);
-		destinationInf.No_midlow = float.Parse(textBoxNO[2].Text);
-		destinationInf.No2_midlow = float.Parse(textBoxNO2[2].Text);
-		destinationInf.Co2_midhigh = float.Parse(textBoxCO2[3].Text);
-		destinationInf.No_midhigh = float.Parse(textBoxNO[3].Text);
-		destinationInf.No2_midhigh = float.Parse(textBoxNO2[3].Text);
-		destinationInf.Co2_high = float.Parse(textBoxCO2[4].Text);
-		destinationInf.No_high = float.Parse(textBoxNO[4].Text);
-		destinationInf.No2_high = float.Parse(textBoxNO2[4].Text);
-		destinationInf.No_zhl = float.Parse(textBoxNO[5].Text);
-		destinationInf.No2_zhl = float.Parse(textBoxNO2[5].Text);
-		destinationInf.BqNO_zero = textBoxBqNO[0].Text;
-		destinationInf.Bq_yxq_zero = dateTimePickerNO[0].Value;
-		destinationInf.NO2NO_zero = textBoxNO2NO[0].Text;
-		destinationInf.NO2_yxq_zero = dateTimePickerNO2[0].Value;
-		destinationInf.BqNO_low = textBoxBqNO[1].Text;
-		destinationInf.Bq_yxq_low = dateTimePickerNO[1].Value;
-		destinationInf.NO2NO_low = textBoxNO2NO[1].Text;
-		destinationInf.NO2_yxq_low = dateTimePickerNO2[1].Value;
-		destinationInf.BqNO_midlow = textBoxBqNO[2].Text;
-		destinationInf.Bq_yxq_midlow = dateTimePickerNO[2].Value;
-		destinationInf.NO2NO_midlow = textBoxNO2NO[2].Text;
-		destinationInf.NO2_yxq_midlow = dateTimePickerNO2[2].Value;
-		destinationInf.BqNO_midhigh = textBoxBqNO[3].Text;
-		destinationInf.Bq_yxq_midhigh = dateTimePickerNO[3].Value;
-		destinationInf.NO2NO_midhigh = textBoxNO2NO[3].Text;
-		destinationInf.NO2_yxq_midhigh = dateTimePickerNO2[3].Value;
-		destinationInf.BqNO_high = textBoxBqNO[4].Text;
-		destinationInf.Bq_yxq_high = dateTimePickerNO[4].Value;
-		destinationInf.NO2NO_high = textBoxNO2NO[4].Text;
-		destinationInf.NO2_yxq_high = dateTimePickerNO2[4].Value;
-		destinationInf.BqNO_zhl = textBoxBqNO[5].Text;
-		destinationInf.Bq_yxq_zhl = dateTimePickerNO[5].Value;
-		destinationInf.NO2NO_zhl = textBoxNO2NO[5].Text;
-		destinationInf.NO2_yxq_zhl = dateTimePickerNO2[5].Value;
-		destinationInf.IsCheckNO2 = checkBoxIsCheckNO2.Checked;
-		destinationInf.zhlcs = int.Parse(textBoxZhlcs.Text);
-		destinationInf.xysjStartFromPump = checkBoxXysjStartFromPump.Checked;
-		destinationInf.xysjUseZeroGas = checkBoxXysjUseZeroGas.Checked;
-		destinationInf.timeOfPump = double.Parse(textBoxPumpTime.Text);
+		try
+		{
+			destinationInf.Co2_zero = float.Parse(textBoxCO2[0].Text);
+			destinationInf.No_zero = float.Parse(textBoxNO[0].Text);
+			destinationInf.No2_zero = float.Parse(textBoxNO2[0].Text);
+			destinationInf.Co2_low = float.Parse(textBoxCO2[1].Text);
+			destinationInf.No_low = float.Parse(textBoxNO[1].Text);
+			destinationInf.No2_low = float.Parse(textBoxNO2[1].Text);
+			destinationInf.Co2_midlow = float.Parse(textBoxCO2[2].Text);
+			destinationInf.No_midlow = float.Parse(textBoxNO[2].Text);
+			destinationInf.No2_midlow = float.Parse(textBoxNO2[2].Text);
+			destinationInf.Co2_midhigh = float.Parse(textBoxCO2[3].Text);
+			destinationInf.No_midhigh = float.Parse(textBoxNO[3].Text);
+			destinationInf.No2_midhigh = float.Parse(textBoxNO2[3].Text);
+			destinationInf.Co2_high = float.Parse(textBoxCO2[4].Text);
+			destinationInf.No_high = float.Parse(textBoxNO[4].Text);
+			destinationInf.No2_high = float.Parse(textBoxNO2[4].Text);
+			destinationInf.No_zhl = float.Parse(textBoxNO[5].Text);
+			destinationInf.No2_zhl = float.Parse(textBoxNO2[5].Text);
+			destinationInf.BqNO_zero = textBoxBqNO[0].Text;
+			destinationInf.Bq_yxq_zero = dateTimePickerNO[0].Value;
+			destinationInf.NO2NO_zero = textBoxNO2NO[0].Text;
+			destinationInf.NO2_yxq_zero = dateTimePickerNO2[0].Value;
+			destinationInf.BqNO_low = textBoxBqNO[1].Text;
+			destinationInf.Bq_yxq_low = dateTimePickerNO[1].Value;
+			destinationInf.NO2NO_low = textBoxNO2NO[1].Text;
+			destinationInf.NO2_yxq_low = dateTimePickerNO2[1].Value;
+			destinationInf.BqNO_midlow = textBoxBqNO[2].Text;
+			destinationInf.Bq_yxq_midlow = dateTimePickerNO[2].Value;
+			destinationInf.NO2NO_midlow = textBoxNO2NO[2].Text;
+			destinationInf.NO2_yxq_midlow = dateTimePickerNO2[2].Value;
+			destinationInf.BqNO_midhigh = textBoxBqNO[3].Text;
+			destinationInf.Bq_yxq_midhigh = dateTimePickerNO[3].Value;
+			destinationInf.NO2NO_midhigh = textBoxNO2NO[3].Text;
+			destinationInf.NO2_yxq_midhigh = dateTimePickerNO2[3].Value;
+			destinationInf.BqNO_high = textBoxBqNO[4].Text;
+			destinationInf.Bq_yxq_high = dateTimePickerNO[4].Value;
+			destinationInf.NO2NO_high = textBoxNO2NO[4].Text;
+			destinationInf.NO2_yxq_high = dateTimePickerNO2[4].Value;
+			destinationInf.BqNO_zhl = textBoxBqNO[5].Text;
+			destinationInf.Bq_yxq_zhl = dateTimePickerNO[5].Value;
+			destinationInf.NO2NO_zhl = textBoxNO2NO[5].Text;
+			destinationInf.NO2_yxq_zhl = dateTimePickerNO2[5].Value;
+			destinationInf.IsCheckNO2 = checkBoxIsCheckNO2.Checked;
+			destinationInf.zhlcs = int.Parse(textBoxZhlcs.Text);
+			destinationInf.xysjStartFromPump = checkBoxXysjStartFromPump.Checked;
+			destinationInf.xysjUseZeroGas = checkBoxXysjUseZeroGas.Checked;
+			destinationInf.timeOfPump = double.Parse(textBoxPumpTime.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		settingform.saveLog("氮氧分析仪自检参数", noxconfig, destinationInf);
 		if (fqyconfigini.writeNOfxyConfigIni(destinationInf))
 		{

@@ -59,7 +59,15 @@ public class YdjSet : Form
 			destinationInf.Ydjck = comboBoxYdjCk.Text;
 		}
 		destinationInf.Ydjckpzz = comboBoxYdjCkpz.Text;
-		destinationInf.YdjL = double.Parse(textBoxYdjL.Text);
+		try
+		{
+			destinationInf.YdjL = double.Parse(textBoxYdjL.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		destinationInf.isYdjNhSelfUse = checkBoxYdjNhSelfUse.Checked;
 		settingform.saveLog("检测配置参数", equipconfig, destinationInf);
 		if (configini.writeEquipmentConfig(destinationInf))

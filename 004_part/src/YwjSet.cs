@@ -56,7 +56,15 @@ public class YwjSet : Form
 			destinationInf.YhyCk = comboBoxYhyCk.Text;
 		}
 		destinationInf.YhjCkpz = comboBoxYhyCkpz.Text;
-		destinationInf.ywBaseValue = double.Parse(textBoxYwBaseValue.Text);
+		try
+		{
+			destinationInf.ywBaseValue = double.Parse(textBoxYwBaseValue.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		settingform.saveLog("检测配置参数", equipconfig, destinationInf);
 		if (configini.writeEquipmentConfig(destinationInf))
 		{

@@ -50,8 +50,16 @@ public class ZyjsSet : Form
 		destinationInf.Ywj = comboBoxYwj.Text;
 		destinationInf.RotateSpeedMonitor = checkBoxRotateSpeedMonitor.Checked;
 		destinationInf.IfDisplayData = checkBoxIfDisplayData.Checked;
-		destinationInf.Btgcfcs = int.Parse(textBoxBtgcfcs.Text);
-		destinationInf.btgDszsValue = int.Parse(textBoxBtgDszsValue.Text);
+		try
+		{
+			destinationInf.Btgcfcs = int.Parse(textBoxBtgcfcs.Text);
+			destinationInf.btgDszsValue = int.Parse(textBoxBtgDszsValue.Text);
+		}
+		catch (FormatException)
+		{
+			MessageBox.Show("数据输入有误,请检查.", "未成功保存");
+			return;
+		}
 		settingform.saveLog("自由加速法配置参数", btgconfig, destinationInf);
 		if (configini.writeBtgConfigIni(destinationInf))
 		{
