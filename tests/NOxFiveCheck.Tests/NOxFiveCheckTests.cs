@@ -184,6 +184,21 @@ namespace NOxFiveCheckTests
             Assert.True(C("buttonTest").Enabled);
         }
 
+        /// <summary>A standard box left blank ends the point without a verdict, and the program goes on.</summary>
+        [Fact]
+        public void BlankStandardEndsThePointWithoutAVerdict()
+        {
+            string kept = Text("tbxNO_l_bzz");
+            SetText("tbxNO_l_bzz", "");
+            SetText("tbxNO_l_pd", "");
+            Click("buttonLow");
+            ForceVerdict("buttonlowcali");
+            Idle();
+            Assert.Equal(new[] { "标准值无效", "" }, new[] { Text("labelTs"), Text("tbxNO_l_pd") });
+            Assert.True(C("buttonLow").Enabled);
+            SetText("tbxNO_l_bzz", kept);
+        }
+
         [Fact]
         public void FiveCheckRunsEveryPointAndSaveWritesCsvAndRecords()
         {

@@ -154,6 +154,12 @@ namespace NOxSingleCheck.Tests
             Assert.InRange(double.Parse(s.Text("textBoxT90NO")), 5.5, 6.5);
             Assert.InRange(double.Parse(s.Text("textBoxT10NO")), 5.7, 6.7);
             Assert.Equal(new[] { "不合格", "合格", "NO响应时间超出规定值1s，需维修\r\n" }, Texts("textBoxTCO2PD", "textBoxTNOPD", "labelXYSJ_TS"));
+            // A fall that ends under 10 % of NO but never under 5 % (the air reads 70 against 1000) fails;
+            // CO2 13 reads 12 after the calibration, so the check needs no operator.
+            Station.Gas(13, 1000, 300, 70);
+            s.Click("buttonHigh");
+            s.WaitFor(() => !s.C<bool>("isBusy"), 200);
+            Assert.Equal("不合格", s.Text("textBoxTNOPD"));
         }
 
         [Fact]

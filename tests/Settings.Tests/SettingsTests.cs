@@ -166,5 +166,19 @@ namespace Settings.Tests
             var nox = new fqyconfigIni().getNOfxyConfigIni();
             Assert.Equal((1234.5f, "B-77", true), (nox.No_high, nox.NO2NO_zhl, nox.Bq_yxq_low_dq));
         }
+
+        [Fact]
+        public void AnalyserCheckPageKeepsTheLowO2AndRefusesABlankBox()
+        {
+            var stored = new fqyconfigIni().getfqyConfigIni();
+            stored.O2_low = 0.5f;
+            new fqyconfigIni().writefqyconfigInfdata(stored);
+            var page = Open(Shell("6"), "自检废气分析仪").page;
+
+            Assert.Equal("保存成功.", Save(page));
+            Assert.Equal(0.5f, new fqyconfigIni().getfqyConfigIni().O2_low);
+            ((TextBox)Get(page, "textBoxPEF")).Text = "";
+            Assert.Equal("数据输入有误,请检查.", Save(page));
+        }
     }
 }
