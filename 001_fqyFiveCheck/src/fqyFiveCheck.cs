@@ -830,8 +830,8 @@ namespace fqyFiveCheck
             // That passes under 稳态工况 (limit 5%) but fails the other standard, since 2.4% > 1.5%
             // and 0.5 > 0.1.
             double scz = Math.Round(fxy_realdata_O2, 2);
-            // Empty or non-numeric text ends the check in standardsValid. A reference of 0 makes wcbfb infinite or NaN, and then only the 0.101 absolute limit
-            // can pass.
+            // Empty or non-numeric text ends the check in standardsValid. A reference of 0 makes
+            // wcbfb infinite or NaN, and then only the 0.101 absolute limit can pass.
             if (!standardsValid(textBoxO2_bzz)) return;
             double bzz = double.Parse(textBoxO2_bzz.Text);
             double wc = scz - bzz;

@@ -403,9 +403,8 @@ namespace Dynamometer
                 #endregion
                 readThread = new Thread(Resolve);
                 ComPort_2.Open();
-                // _continue belongs to this instance, so closing it stops only its own reader.
-                // It must be true before Start, or the loop ends
-                // at once.
+                // _continue belongs to this instance, so closing it stops only its own reader. It
+                // must be true before Start, or the loop ends at once.
                 _continue = true;
                 readThread.Start();
                 if (ComPort_2.IsOpen)
