@@ -561,16 +561,6 @@ namespace NOxSingleCheck
                     if (_no2pd) setControlText(textBoxCaliNO2pd, "合格");
                     else setControlText(textBoxCaliNO2pd, "不合格");
 
-                    setControlText(textBoxT90CO2, "2.9");
-                    setControlText(textBoxT95CO2, "3.8");
-                    setControlText(textBoxT90NO, "4.0");
-                    setControlText(textBoxT95NO, "5.1");
-                    setControlText(textBoxT10CO2, "3.1");
-                    setControlText(textBoxT5CO2, "3.9");
-                    setControlText(textBoxT10NO, "4.3");
-                    setControlText(textBoxT5NO, "5.2");
-                    setControlText(textBoxTCO2PD, "合格");
-                    setControlText(textBoxTNOPD, "合格");
                     this.highendtime = DateTime.Now;
                     this.hassaved_high = false;
                     #endregion

@@ -210,10 +210,11 @@ namespace NOxSingleCheck.Tests
             string[] low = { "textBoxCheckCO2pd", "textBoxCheckNOpd", "textBoxCheckNO2pd" };
             Assert.Equal(new[] { "合格", "合格", "不合格" }, judge(Keys.F7, new[] { "textBoxFxy_checkCO2_clz", "3.78", "textBoxFxy_checkNO_clz", "325", "textBoxFxy_checkNO2_clz", "126" }, low));
             Assert.Equal(new[] { "不合格", "不合格", "合格" }, judge(Keys.F7, new[] { "textBoxFxy_checkCO2_clz", "3.782", "textBoxFxy_checkNO_clz", "274", "textBoxFxy_checkNO2_clz", "75" }, low));
-            // High (12 %, 1000): NO passes 40 off on the 4 % rule, not 41.
-            string[] high = { "textBoxCaliCO2pd", "textBoxCaliNOpd" };
-            Assert.Equal(new[] { "合格", "合格" }, judge(Keys.F6, new[] { "textBoxFxy_caliCO2_clz", "12.6", "textBoxFxy_caliNO_clz", "1040", "textBoxFxy_caliNO2_clz", "300" }, high));
-            Assert.Equal(new[] { "不合格", "不合格" }, judge(Keys.F6, new[] { "textBoxFxy_caliCO2_clz", "11.39", "textBoxFxy_caliNO_clz", "959" }, high));
+            // High (12 %, 1000): NO passes 40 off on the 4 % rule, not 41. The NO response verdict
+            // that C measured stays: the key measures no response time.
+            string[] high = { "textBoxCaliCO2pd", "textBoxCaliNOpd", "textBoxTNOPD" };
+            Assert.Equal(new[] { "合格", "合格", "不合格" }, judge(Keys.F6, new[] { "textBoxFxy_caliCO2_clz", "12.6", "textBoxFxy_caliNO_clz", "1040", "textBoxFxy_caliNO2_clz", "300" }, high));
+            Assert.Equal(new[] { "不合格", "不合格", "不合格" }, judge(Keys.F6, new[] { "textBoxFxy_caliCO2_clz", "11.39", "textBoxFxy_caliNO_clz", "959" }, high));
             // Conversion (500, 500): 450 converted is 90.0 % and passes, 449 fails.
             string[] nos = { "textBoxFxy_zhNO_clz1", "500", "textBoxFxy_zhNO_clz2", "500", "textBoxFxy_zhNO_clz3", "500" };
             string[] zhl = { "textBoxFxy_zhNO2_zhl", "textBoxFxy_zhNO2_pdjg" };
