@@ -1263,8 +1263,13 @@ namespace lzTest
 					}
                     Thread.Sleep(1000);
 				}
-				catch(Exception e)
+				catch(ThreadAbortException)
 				{}
+				catch(Exception e)
+				{
+					Msg(label_message, panel_msg, "读取环境参数失败,不能进行检测", false);
+					return;
+				}
                 #endregion
 
 

@@ -132,12 +132,52 @@ namespace LzTest.Tests
         }
 
         [Fact]
-        public void AmbientOutOfRangeAbortsTheRun()
+        public void AmbientOutOfRangeOrUnreadAbortsTheRun()
         {
             Start("wd=45\nsd=50\ndqy=101.3\n");
             WaitFor(() => !F<Thread>("TH_ST").IsAlive, 20);
             Assert.Equal("环境温度过高:45.0℃ ,不能进行检测", Text(F<Label>("label_message")));
             Assert.False(File.Exists(P("config/zyjs.ini")));
+
+            // An ambient instrument whose port did not open (left null at load) stops the run too.
+            FieldInfo xce = typeof(Lz_Btg).GetField("xce_100", BindingFlags.NonPublic | BindingFlags.Instance);
+            object opened = xce.GetValue(form);
+            xce.SetValue(form, null);
+            try
+            {
+                Start("wd=20\nsd=50\ndqy=101.3\n");
+                WaitFor(() => !F<Thread>("TH_ST").IsAlive, 20);
+                Assert.Equal("读取环境参数失败,不能进行检测", Text(F<Label>("label_message")));
+                Assert.False(File.Exists(P("config/zyjs.ini")));
+            }
+            finally
+            {
+                xce.SetValue(form, opened);
+            }
+        }
+
+        [Fact]
+        public void ModelThatWaitsForConfirmationRunsWithoutADynamometer()
+        {
+            var equipconfig = F<equipmentConfigInfdata>("equipconfig");
+            equipconfig.Lzydjxh = "wyd180";
+            try
+            {
+                Start("wd=20\nsd=50\ndqy=101.3\n");
+                // Each of the three measurements waits for the operator's [确定] on screen.
+                WaitFor(() =>
+                {
+                    if ((bool)form.Invoke(new Func<bool>(() => F<Button>("button1").Visible)))
+                        Do(() => F<Button>("button1").PerformClick());
+                    return File.Exists(P("config/zyjs.ini")) || !F<Thread>("TH_ST").IsAlive;
+                }, 200);
+                WaitFor(() => F<bool>("zyjsIsFinished"), 10);
+                Assert.Equal("1.53", Zyjs("SmokeAvg"));
+            }
+            finally
+            {
+                equipconfig.Lzydjxh = "yd_1";
+            }
         }
     }
 }
