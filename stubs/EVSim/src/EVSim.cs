@@ -1,4 +1,4 @@
-// Stand-in for the two network peers of the electric-vehicle test (005_EVTEST), which are not here:
+// Stand-in for the two network peers of the electric-vehicle test (EVTEST), which are not here:
 // the charger and electrical-safety tester that EVCharge_tc talks to, and the EV diagnostic (OBD)
 // unit of EVOBD_tc. It listens on the addresses that config/equipment.ini beside it names
 // (EVChargeIP/EVChargePort, EVOBDIP/EVOBDPort) and answers each command in the clients' framing.
