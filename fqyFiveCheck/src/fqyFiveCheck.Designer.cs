@@ -2014,7 +2014,7 @@ namespace fqyFiveCheck
             this.buttonTest.Name = "buttonTest";
             this.buttonTest.Size = new System.Drawing.Size(98, 32);
             this.buttonTest.Text = "开始检查";
-            this.buttonTest.Click += new System.EventHandler(this.button1_Click);
+            this.buttonTest.Click += new System.EventHandler(this.buttonTest_Click);
             // 
             // buttonStart
             // 

@@ -69,7 +69,7 @@ namespace fqyFiveCheck
                 control.Enabled = enable;
             }
         }
-        public void setControlVisible(Control control, bool enable)
+        public void setControlVisible(Control control, bool visible)
         {
             if (InvokeRequired)
             {
@@ -77,11 +77,11 @@ namespace fqyFiveCheck
                 {
                     control.Visible = x;
                 };
-                BeginInvoke(actionDelegate, enable);
+                BeginInvoke(actionDelegate, visible);
             }
             else
             {
-                control.Visible = enable;
+                control.Visible = visible;
             }
         }
         #endregion
@@ -108,7 +108,7 @@ namespace fqyFiveCheck
             startCheck(ref th_high, high_process);
         }
         /// <summary>
-        /// Like button1_Click, for one point: starts it on the thread field that buttonStop aborts.
+        /// Like buttonTest_Click, for one point: starts it on the thread field that buttonStop aborts.
         /// </summary>
         private void startCheck(ref Thread th, ThreadStart process)
         {

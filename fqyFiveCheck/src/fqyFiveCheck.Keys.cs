@@ -39,18 +39,18 @@ namespace fqyFiveCheck
                     // zerostarttime and its flag to hassaved_zero.
                     zerostarttime = DateTime.Now;
 
-                    double dno, dno_bzz, dno_wc;
-                    dno = double.Parse(textBoxO2_clz.Text);
-                    dno_bzz = double.Parse(textBoxO2_bzz.Text);
-                    dno_wc = dno - dno_bzz;
+                    double do2, do2_bzz, do2_wc;
+                    do2 = double.Parse(textBoxO2_clz.Text);
+                    do2_bzz = double.Parse(textBoxO2_bzz.Text);
+                    do2_wc = do2 - do2_bzz;
 
                     // The percentage is rounded to one decimal before the limit test. An error of
                     // 5.04% counts as 5.0 and passes the 5.01 limit, and 1.54% counts as 1.5 and
                     // passes the 1.51 limit.
-                    double no_wcbfb = Math.Round(dno_wc * 100 / dno_bzz, 1);
-                    setControlText(textBoxO2_wc, no_wcbfb.ToString("0.0") + "%," + dno_wc.ToString("0.00"));
+                    double o2_wcbfb = Math.Round(do2_wc * 100 / do2_bzz, 1);
+                    setControlText(textBoxO2_wc, o2_wcbfb.ToString("0.0") + "%," + do2_wc.ToString("0.00"));
 
-                    bool bok = true;
+                    bool pd = true;
                     // The O2 percentage limit depends on the configured test standard: 5% under
                     // "稳态工况", 1.5% under any other value. An absolute error within 0.1 passes
                     // under either.
@@ -58,13 +58,13 @@ namespace fqyFiveCheck
                     {
                         // 0.101 rather than 0.1 lets an exact 0.1 difference pass, since 21.0 −
                         // 20.9 in double is 0.10000000000000142.
-                        bok = Math.Abs(no_wcbfb) <= 5.01 || Math.Abs(dno_wc) <= 0.101;
+                        pd = Math.Abs(o2_wcbfb) <= 5.01 || Math.Abs(do2_wc) <= 0.101;
                     }
                     else
                     {
-                        bok = Math.Abs(no_wcbfb) <= 1.51 || Math.Abs(dno_wc) <= 0.101;
+                        pd = Math.Abs(o2_wcbfb) <= 1.51 || Math.Abs(do2_wc) <= 0.101;
                     }
-                    if (bok)
+                    if (pd)
                     {
                         setControlText(textBoxO2pd, "合格");
                     }
@@ -139,15 +139,15 @@ namespace fqyFiveCheck
                     // HC with reference 100 and reading 104 passes on the absolute error of 4
                     // although it is 4.0%. With reference 1664 and reading 1720 the error is 56
                     // and 3.4%, so it fails.
-                    bool bok = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
-                    bool bok2 = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
-                    bool bok3 = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
+                    bool HCPD = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
+                    bool COPD = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
+                    bool CO2PD = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
                     // The absolute error is compared unrounded while the display rounds it. An NO
                     // error of 25.4 shows as "25" yet fails here unless the percentage is within
                     // 4.
-                    bool bok4 = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
-                    bool bok5 = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
-                    if (bok)
+                    bool NOXPD = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
+                    bool NO2PD = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
+                    if (HCPD)
                     {
                         setControlText(tbxHC_l_pd, "合格");
                     }
@@ -155,7 +155,7 @@ namespace fqyFiveCheck
                     {
                         setControlText(tbxHC_l_pd, "不合格");
                     }
-                    if (bok2)
+                    if (COPD)
                     {
                         setControlText(tbxCO_l_pd, "合格");
                     }
@@ -163,7 +163,7 @@ namespace fqyFiveCheck
                     {
                         setControlText(tbxCO_l_pd, "不合格");
                     }
-                    if (bok3)
+                    if (CO2PD)
                     {
                         setControlText(tbxCO2_l_pd, "合格");
                     }
@@ -171,7 +171,7 @@ namespace fqyFiveCheck
                     {
                         setControlText(tbxCO2_l_pd, "不合格");
                     }
-                    if (bok4)
+                    if (NOXPD)
                     {
                         setControlText(tbxNO_l_pd, "合格");
                     }
@@ -179,7 +179,7 @@ namespace fqyFiveCheck
                     {
                         setControlText(tbxNO_l_pd, "不合格");
                     }
-                    if (bok5)
+                    if (NO2PD)
                     {
                         setControlText(tbxNO2_l_pd, "合格");
                     }
@@ -243,12 +243,12 @@ namespace fqyFiveCheck
                 setControlText(tbxNO2_ml_wc, no2_wcbfb.ToString("0.0") + "%," + dno2_wc.ToString("0"));
 
 
-                bool bok = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
-                bool bok2 = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
-                bool bok3 = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
-                bool bok4 = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
-                bool bok5 = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
-                if (bok)
+                bool HCPD = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
+                bool COPD = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
+                bool CO2PD = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
+                bool NOXPD = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
+                bool NO2PD = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
+                if (HCPD)
                 {
                     setControlText(tbxHC_ml_pd, "合格");
                 }
@@ -256,7 +256,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxHC_ml_pd, "不合格");
                 }
-                if (bok2)
+                if (COPD)
                 {
                     setControlText(tbxCO_ml_pd, "合格");
                 }
@@ -264,7 +264,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxCO_ml_pd, "不合格");
                 }
-                if (bok3)
+                if (CO2PD)
                 {
                     setControlText(tbxCO2_ml_pd, "合格");
                 }
@@ -272,7 +272,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxCO2_ml_pd, "不合格");
                 }
-                if (bok4)
+                if (NOXPD)
                 {
                     setControlText(tbxNO_ml_pd, "合格");
                 }
@@ -280,7 +280,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxNO_ml_pd, "不合格");
                 }
-                if (bok5)
+                if (NO2PD)
                 {
                     setControlText(tbxNO2_ml_pd, "合格");
                 }
@@ -342,12 +342,12 @@ namespace fqyFiveCheck
                 setControlText(tbxNO2_mh_wc, no2_wcbfb.ToString("0.0") + "%," + dno2_wc.ToString("0"));
 
 
-                bool bok = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
-                bool bok2 = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
-                bool bok3 = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
-                bool bok4 = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
-                bool bok5 = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
-                if (bok)
+                bool HCPD = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
+                bool COPD = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
+                bool CO2PD = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
+                bool NOXPD = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
+                bool NO2PD = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
+                if (HCPD)
                 {
                     setControlText(tbxHC_mh_pd, "合格");
                 }
@@ -355,7 +355,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxHC_mh_pd, "不合格");
                 }
-                if (bok2)
+                if (COPD)
                 {
                     setControlText(tbxCO_mh_pd, "合格");
                 }
@@ -363,7 +363,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxCO_mh_pd, "不合格");
                 }
-                if (bok3)
+                if (CO2PD)
                 {
                     setControlText(tbxCO2_mh_pd, "合格");
                 }
@@ -371,7 +371,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxCO2_mh_pd, "不合格");
                 }
-                if (bok4)
+                if (NOXPD)
                 {
                     setControlText(tbxNO_mh_pd, "合格");
                 }
@@ -379,7 +379,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxNO_mh_pd, "不合格");
                 }
-                if (bok5)
+                if (NO2PD)
                 {
                     setControlText(tbxNO2_mh_pd, "合格");
                 }
@@ -437,12 +437,12 @@ namespace fqyFiveCheck
                 setControlText(tbxNO2_h_wc, no2_wcbfb.ToString("0.0") + "%," + dno2_wc.ToString("0"));
 
 
-                bool bok = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
-                bool bok2 = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
-                bool bok3 = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
-                bool bok4 = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
-                bool bok5 = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
-                if (bok)
+                bool HCPD = Math.Abs(dhc_wc) <= 4 || Math.Abs(hc_wcbfb) <= 3;
+                bool COPD = Math.Abs(dco_wc) <= 0.02 || Math.Abs(co_wcbfb) <= 3;
+                bool CO2PD = Math.Abs(dco2_wc) <= 0.3 || Math.Abs(co2_wcbfb) <= 3;
+                bool NOXPD = Math.Abs(dno_wc) <= 25 || Math.Abs(no_wcbfb) <= 4;
+                bool NO2PD = Math.Abs(dno2_wc) <= 25 || Math.Abs(no2_wcbfb) <= 4;
+                if (HCPD)
                 {
                     setControlText(tbxHC_h_pd, "合格");
                 }
@@ -450,7 +450,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxHC_h_pd, "不合格");
                 }
-                if (bok2)
+                if (COPD)
                 {
                     setControlText(tbxCO_h_pd, "合格");
                 }
@@ -458,7 +458,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxCO_h_pd, "不合格");
                 }
-                if (bok3)
+                if (CO2PD)
                 {
                     setControlText(tbxCO2_h_pd, "合格");
                 }
@@ -466,7 +466,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxCO2_h_pd, "不合格");
                 }
-                if (bok4)
+                if (NOXPD)
                 {
                     setControlText(tbxNO_h_pd, "合格");
                 }
@@ -474,7 +474,7 @@ namespace fqyFiveCheck
                 {
                     setControlText(tbxNO_h_pd, "不合格");
                 }
-                if (bok5)
+                if (NO2PD)
                 {
                     setControlText(tbxNO2_h_pd, "合格");
                 }
@@ -529,7 +529,7 @@ namespace fqyFiveCheck
         /// thread starts, so until it is cleared a further click only shows the message. The seven
         /// test buttons are disabled before the thread starts.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonTest_Click(object sender, EventArgs e)
         {
             if (isBusy)
             {

@@ -514,7 +514,7 @@ namespace fqyFiveCheck
             radioButton1.Checked = true;
 
             //初始化废气仪
-            bool isHaveError = true;
+            bool noError = true;
             string errorStr = "";
             try
             {
@@ -543,7 +543,7 @@ namespace fqyFiveCheck
                                     if (!fla_502.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz))
                                     {
                                         fla_502 = null;
-                                        isHaveError = false;
+                                        noError = false;
                                         errorStr += "废气仪串口打开失败.\r\n";
                                     }
                                 }
@@ -551,7 +551,7 @@ namespace fqyFiveCheck
                                 {
                                     errorStr += "废气仪串口打开失败.\r\n";
                                     fla_502 = null;
-                                    isHaveError = false;
+                                    noError = false;
                                 }
 
                                 break;
@@ -569,7 +569,7 @@ namespace fqyFiveCheck
                                     if (!fla_502.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz))
                                     {
                                         fla_502 = null;
-                                        isHaveError = false;
+                                        noError = false;
                                         errorStr += "废气仪串口打开失败.\r\n";
                                     }
                                 }
@@ -577,7 +577,7 @@ namespace fqyFiveCheck
                                 {
                                     errorStr += "废气仪串口打开失败.\r\n";
                                     fla_502 = null;
-                                    isHaveError = false;
+                                    noError = false;
                                 }
                                 break;
                             }
@@ -593,7 +593,7 @@ namespace fqyFiveCheck
                                     if (!fla_502.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz))
                                     {
                                         fla_502 = null;
-                                        isHaveError = false;
+                                        noError = false;
                                         errorStr += "废气仪串口打开失败.\r\n";
                                     }
                                 }
@@ -601,7 +601,7 @@ namespace fqyFiveCheck
                                 {
                                     errorStr += "废气仪串口打开失败.\r\n";
                                     fla_502 = null;
-                                    isHaveError = false;
+                                    noError = false;
                                 }
 
                                 break;
@@ -622,7 +622,7 @@ namespace fqyFiveCheck
                                     if (!fla_502.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz))
                                     {
                                         fla_502 = null;
-                                        isHaveError = false;
+                                        noError = false;
                                         errorStr += "废气仪串口打开失败.\r\n";
                                     }
                                 }
@@ -630,7 +630,7 @@ namespace fqyFiveCheck
                                 {
                                     errorStr += "废气仪串口打开失败.\r\n";
                                     fla_502 = null;
-                                    isHaveError = false;
+                                    noError = false;
                                 }
 
                                 break;
@@ -647,7 +647,7 @@ namespace fqyFiveCheck
                                     if (!fla_502.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz))
                                     {
                                         fla_502 = null;
-                                        isHaveError = false;
+                                        noError = false;
                                         errorStr += "废气仪串口打开失败.\r\n";
                                     }
                                 }
@@ -655,7 +655,7 @@ namespace fqyFiveCheck
                                 {
                                     errorStr += "废气仪串口打开失败.\r\n";
                                     fla_502 = null;
-                                    isHaveError = false;
+                                    noError = false;
                                 }
                                 break;
                             }
@@ -671,7 +671,7 @@ namespace fqyFiveCheck
                                     if (!fla_502.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz))
                                     {
                                         fla_502 = null;
-                                        isHaveError = false;
+                                        noError = false;
                                         errorStr += "废气仪串口打开失败.\r\n";
                                     }
                                 }
@@ -679,7 +679,7 @@ namespace fqyFiveCheck
                                 {
                                     errorStr += "废气仪串口打开失败.\r\n";
                                     fla_502 = null;
-                                    isHaveError = false;
+                                    noError = false;
                                 }
 
                                 break;
@@ -697,7 +697,7 @@ namespace fqyFiveCheck
                                     if (!fla_501.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz))
                                     {
                                         fla_501 = null;
-                                        isHaveError = false;
+                                        noError = false;
                                         errorStr += "废气仪串口打开失败.\r\n";
                                     }
                                 }
@@ -705,7 +705,7 @@ namespace fqyFiveCheck
                                 {
                                     errorStr += "废气仪串口打开失败.\r\n";
                                     fla_501 = null;
-                                    isHaveError = false;
+                                    noError = false;
                                 }
                                 break;
                             }
@@ -726,7 +726,7 @@ namespace fqyFiveCheck
 
             // A single box shows every collected message. Because only one case runs, it holds at
             // most one line.
-            if (!isHaveError) MessageBox.Show(errorStr);
+            if (!noError) MessageBox.Show(errorStr);
         }
 
     }
