@@ -425,25 +425,25 @@ namespace NOxFiveCheck
                 else if (e.KeyData == Keys.F6)
                 {
                     this.zerostarttime = DateTime.Now;
-                    double num = double.Parse(this.tbxCO2_0_scz.Text);
-                    double num2 = double.Parse(this.tbxNO_0_scz.Text);
-                    double num3 = double.Parse(this.tbxNO2_0_scz.Text);
-                    double num4 = double.Parse(this.tbxCO2_0_bzz.Text);
-                    double num5 = double.Parse(this.tbxNO_0_bzz.Text);
-                    double num6 = double.Parse(this.tbxNO2_0_bzz.Text);
-                    double num7 = num - num4;
-                    double num8 = 0.0;
-                    double num9 = num2 - num5;
-                    double num10 = 0.0;
-                    double num11 = num3 - num6;
-                    double num12 = 0.0;
-                    this.setControlText(this.tbxCO2_0_wc, "%," + num7.ToString("0.00"));
-                    this.setControlText(this.tbxNO_0_wc, "%," + num9.ToString("0"));
-                    this.setControlText(this.tbxNO2_0_wc, "%," + num11.ToString("0"));
-                    bool flag2 = true;
-                    bool flag3 = Math.Abs(num9) <= 25.0;
-                    bool flag4 = Math.Abs(num11) <= 25.0;
-                    if (flag2)
+                    double realdata_CO2 = double.Parse(this.tbxCO2_0_scz.Text);
+                    double realdata_NO = double.Parse(this.tbxNO_0_scz.Text);
+                    double realdata_NO2 = double.Parse(this.tbxNO2_0_scz.Text);
+                    double bzz_CO2 = double.Parse(this.tbxCO2_0_bzz.Text);
+                    double bzz_NO = double.Parse(this.tbxNO_0_bzz.Text);
+                    double bzz_NO2 = double.Parse(this.tbxNO2_0_bzz.Text);
+                    double wz_CO2 = realdata_CO2 - bzz_CO2;
+                    double wz_CO2_percent = 0.0;
+                    double wz_NO = realdata_NO - bzz_NO;
+                    double wz_NO_percent = 0.0;
+                    double wz_NO2 = realdata_NO2 - bzz_NO2;
+                    double wz_NO2_percent = 0.0;
+                    this.setControlText(this.tbxCO2_0_wc, "%," + wz_CO2.ToString("0.00"));
+                    this.setControlText(this.tbxNO_0_wc, "%," + wz_NO.ToString("0"));
+                    this.setControlText(this.tbxNO2_0_wc, "%," + wz_NO2.ToString("0"));
+                    bool CO2_pd = true;
+                    bool NO_pd = Math.Abs(wz_NO) <= 25.0;
+                    bool NO2_pd = Math.Abs(wz_NO2) <= 25.0;
+                    if (CO2_pd)
                     {
                         this.setControlText(this.tbxCO2_0_pd, "合格");
                     }
@@ -451,7 +451,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxCO2_0_pd, "不合格");
                     }
-                    if (flag3)
+                    if (NO_pd)
                     {
                         this.setControlText(this.tbxNO_0_pd, "合格");
                     }
@@ -459,7 +459,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxNO_0_pd, "不合格");
                     }
-                    if (flag4)
+                    if (NO2_pd)
                     {
                         this.setControlText(this.tbxNO2_0_pd, "合格");
                     }
@@ -472,25 +472,25 @@ namespace NOxFiveCheck
                 else if (e.KeyData == Keys.F7)
                 {
                     this.lowstarttime = DateTime.Now;
-                    double num13 = double.Parse(this.tbxCO2_l_scz.Text);
-                    double num14 = double.Parse(this.tbxNO_l_scz.Text);
-                    double num15 = double.Parse(this.tbxNO2_l_scz.Text);
-                    double num16 = double.Parse(this.tbxCO2_l_bzz.Text);
-                    double num17 = double.Parse(this.tbxNO_l_bzz.Text);
-                    double num18 = double.Parse(this.tbxNO2_l_bzz.Text);
-                    double num19 = num13 - num16;
-                    double num20 = Math.Round((double) ((num19 * 100.0) / num16), 1);
-                    double num21 = num14 - num17;
-                    double num22 = Math.Round((double) ((num21 * 100.0) / num17), 1);
-                    double num23 = num15 - num18;
-                    double num24 = Math.Round((double) ((num23 * 100.0) / num18), 1);
-                    this.setControlText(this.tbxCO2_l_wc, num20.ToString("0.0") + "%," + num19.ToString("0.00"));
-                    this.setControlText(this.tbxNO_l_wc, num22.ToString("0.0") + "%," + num21.ToString("0"));
-                    this.setControlText(this.tbxNO2_l_wc, num24.ToString("0.0") + "%," + num23.ToString("0"));
-                    bool flag5 = Math.Abs(num20) <= 5.0;
-                    bool flag6 = (Math.Abs(num21) <= 25.0) || (Math.Abs(num22) <= 4.0);
-                    bool flag7 = (Math.Abs(num23) <= 25.0) || (Math.Abs(num24) <= 4.0);
-                    if (flag5)
+                    double realdata_CO2 = double.Parse(this.tbxCO2_l_scz.Text);
+                    double realdata_NO = double.Parse(this.tbxNO_l_scz.Text);
+                    double realdata_NO2 = double.Parse(this.tbxNO2_l_scz.Text);
+                    double bzz_CO2 = double.Parse(this.tbxCO2_l_bzz.Text);
+                    double bzz_NO = double.Parse(this.tbxNO_l_bzz.Text);
+                    double bzz_NO2 = double.Parse(this.tbxNO2_l_bzz.Text);
+                    double wz_CO2 = realdata_CO2 - bzz_CO2;
+                    double wz_CO2_percent = Math.Round((wz_CO2 * 100.0) / bzz_CO2, 1);
+                    double wz_NO = realdata_NO - bzz_NO;
+                    double wz_NO_percent = Math.Round((wz_NO * 100.0) / bzz_NO, 1);
+                    double wz_NO2 = realdata_NO2 - bzz_NO2;
+                    double wz_NO2_percent = Math.Round((wz_NO2 * 100.0) / bzz_NO2, 1);
+                    this.setControlText(this.tbxCO2_l_wc, wz_CO2_percent.ToString("0.0") + "%," + wz_CO2.ToString("0.00"));
+                    this.setControlText(this.tbxNO_l_wc, wz_NO_percent.ToString("0.0") + "%," + wz_NO.ToString("0"));
+                    this.setControlText(this.tbxNO2_l_wc, wz_NO2_percent.ToString("0.0") + "%," + wz_NO2.ToString("0"));
+                    bool CO2_pd = Math.Abs(wz_CO2_percent) <= 5.0;
+                    bool NO_pd = (Math.Abs(wz_NO) <= 25.0) || (Math.Abs(wz_NO_percent) <= 4.0);
+                    bool NO2_pd = (Math.Abs(wz_NO2) <= 25.0) || (Math.Abs(wz_NO2_percent) <= 4.0);
+                    if (CO2_pd)
                     {
                         this.setControlText(this.tbxCO2_l_pd, "合格");
                     }
@@ -498,7 +498,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxCO2_l_pd, "不合格");
                     }
-                    if (flag6)
+                    if (NO_pd)
                     {
                         this.setControlText(this.tbxNO_l_pd, "合格");
                     }
@@ -506,7 +506,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxNO_l_pd, "不合格");
                     }
-                    if (flag7)
+                    if (NO2_pd)
                     {
                         this.setControlText(this.tbxNO2_l_pd, "合格");
                     }
@@ -520,25 +520,25 @@ namespace NOxFiveCheck
                 else if (e.KeyData == Keys.F8)
                 {
                     this.midlowstarttime = DateTime.Now;
-                    double num25 = double.Parse(this.tbxCO2_ml_scz.Text);
-                    double num26 = double.Parse(this.tbxNO_ml_scz.Text);
-                    double num27 = double.Parse(this.tbxNO2_ml_scz.Text);
-                    double num28 = double.Parse(this.tbxCO2_ml_bzz.Text);
-                    double num29 = double.Parse(this.tbxNO_ml_bzz.Text);
-                    double num30 = double.Parse(this.tbxNO2_ml_bzz.Text);
-                    double num31 = num25 - num28;
-                    double num32 = Math.Round((double) ((num31 * 100.0) / num28), 1);
-                    double num33 = num26 - num29;
-                    double num34 = Math.Round((double) ((num33 * 100.0) / num29), 1);
-                    double num35 = num27 - num30;
-                    double num36 = Math.Round((double) ((num35 * 100.0) / num30), 1);
-                    this.setControlText(this.tbxCO2_ml_wc, num32.ToString("0.0") + "%," + num31.ToString("0.00"));
-                    this.setControlText(this.tbxNO_ml_wc, num34.ToString("0.0") + "%," + num33.ToString("0"));
-                    this.setControlText(this.tbxNO2_ml_wc, num36.ToString("0.0") + "%," + num35.ToString("0"));
-                    bool flag8 = Math.Abs(num32) <= 5.0;
-                    bool flag9 = (Math.Abs(num33) <= 25.0) || (Math.Abs(num34) <= 4.0);
-                    bool flag10 = (Math.Abs(num35) <= 25.0) || (Math.Abs(num36) <= 4.0);
-                    if (flag8)
+                    double realdata_CO2 = double.Parse(this.tbxCO2_ml_scz.Text);
+                    double realdata_NO = double.Parse(this.tbxNO_ml_scz.Text);
+                    double realdata_NO2 = double.Parse(this.tbxNO2_ml_scz.Text);
+                    double bzz_CO2 = double.Parse(this.tbxCO2_ml_bzz.Text);
+                    double bzz_NO = double.Parse(this.tbxNO_ml_bzz.Text);
+                    double bzz_NO2 = double.Parse(this.tbxNO2_ml_bzz.Text);
+                    double wz_CO2 = realdata_CO2 - bzz_CO2;
+                    double wz_CO2_percent = Math.Round((wz_CO2 * 100.0) / bzz_CO2, 1);
+                    double wz_NO = realdata_NO - bzz_NO;
+                    double wz_NO_percent = Math.Round((wz_NO * 100.0) / bzz_NO, 1);
+                    double wz_NO2 = realdata_NO2 - bzz_NO2;
+                    double wz_NO2_percent = Math.Round((wz_NO2 * 100.0) / bzz_NO2, 1);
+                    this.setControlText(this.tbxCO2_ml_wc, wz_CO2_percent.ToString("0.0") + "%," + wz_CO2.ToString("0.00"));
+                    this.setControlText(this.tbxNO_ml_wc, wz_NO_percent.ToString("0.0") + "%," + wz_NO.ToString("0"));
+                    this.setControlText(this.tbxNO2_ml_wc, wz_NO2_percent.ToString("0.0") + "%," + wz_NO2.ToString("0"));
+                    bool CO2_pd = Math.Abs(wz_CO2_percent) <= 5.0;
+                    bool NO_pd = (Math.Abs(wz_NO) <= 25.0) || (Math.Abs(wz_NO_percent) <= 4.0);
+                    bool NO2_pd = (Math.Abs(wz_NO2) <= 25.0) || (Math.Abs(wz_NO2_percent) <= 4.0);
+                    if (CO2_pd)
                     {
                         this.setControlText(this.tbxCO2_ml_pd, "合格");
                     }
@@ -546,7 +546,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxCO2_ml_pd, "不合格");
                     }
-                    if (flag9)
+                    if (NO_pd)
                     {
                         this.setControlText(this.tbxNO_ml_pd, "合格");
                     }
@@ -554,7 +554,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxNO_ml_pd, "不合格");
                     }
-                    if (flag10)
+                    if (NO2_pd)
                     {
                         this.setControlText(this.tbxNO2_ml_pd, "合格");
                     }
@@ -568,25 +568,25 @@ namespace NOxFiveCheck
                 else if (e.KeyData == Keys.F9)
                 {
                     this.midhighstarttime = DateTime.Now;
-                    double num37 = double.Parse(this.tbxCO2_mh_scz.Text);
-                    double num38 = double.Parse(this.tbxNO_mh_scz.Text);
-                    double num39 = double.Parse(this.tbxNO2_mh_scz.Text);
-                    double num40 = double.Parse(this.tbxCO2_mh_bzz.Text);
-                    double num41 = double.Parse(this.tbxNO_mh_bzz.Text);
-                    double num42 = double.Parse(this.tbxNO2_mh_bzz.Text);
-                    double num43 = num37 - num40;
-                    double num44 = Math.Round((double) ((num43 * 100.0) / num40), 1);
-                    double num45 = num38 - num41;
-                    double num46 = Math.Round((double) ((num45 * 100.0) / num41), 1);
-                    double num47 = num39 - num42;
-                    double num48 = Math.Round((double) ((num47 * 100.0) / num42), 1);
-                    this.setControlText(this.tbxCO2_mh_wc, num44.ToString("0.0") + "%," + num43.ToString("0.00"));
-                    this.setControlText(this.tbxNO_mh_wc, num46.ToString("0.0") + "%," + num45.ToString("0"));
-                    this.setControlText(this.tbxNO2_mh_wc, num48.ToString("0.0") + "%," + num47.ToString("0"));
-                    bool flag11 = Math.Abs(num44) <= 5.0;
-                    bool flag12 = (Math.Abs(num45) <= 25.0) || (Math.Abs(num46) <= 4.0);
-                    bool flag13 = (Math.Abs(num47) <= 25.0) || (Math.Abs(num48) <= 4.0);
-                    if (flag11)
+                    double realdata_CO2 = double.Parse(this.tbxCO2_mh_scz.Text);
+                    double realdata_NO = double.Parse(this.tbxNO_mh_scz.Text);
+                    double realdata_NO2 = double.Parse(this.tbxNO2_mh_scz.Text);
+                    double bzz_CO2 = double.Parse(this.tbxCO2_mh_bzz.Text);
+                    double bzz_NO = double.Parse(this.tbxNO_mh_bzz.Text);
+                    double bzz_NO2 = double.Parse(this.tbxNO2_mh_bzz.Text);
+                    double wz_CO2 = realdata_CO2 - bzz_CO2;
+                    double wz_CO2_percent = Math.Round((wz_CO2 * 100.0) / bzz_CO2, 1);
+                    double wz_NO = realdata_NO - bzz_NO;
+                    double wz_NO_percent = Math.Round((wz_NO * 100.0) / bzz_NO, 1);
+                    double wz_NO2 = realdata_NO2 - bzz_NO2;
+                    double wz_NO2_percent = Math.Round((wz_NO2 * 100.0) / bzz_NO2, 1);
+                    this.setControlText(this.tbxCO2_mh_wc, wz_CO2_percent.ToString("0.0") + "%," + wz_CO2.ToString("0.00"));
+                    this.setControlText(this.tbxNO_mh_wc, wz_NO_percent.ToString("0.0") + "%," + wz_NO.ToString("0"));
+                    this.setControlText(this.tbxNO2_mh_wc, wz_NO2_percent.ToString("0.0") + "%," + wz_NO2.ToString("0"));
+                    bool CO2_pd = Math.Abs(wz_CO2_percent) <= 5.0;
+                    bool NO_pd = (Math.Abs(wz_NO) <= 25.0) || (Math.Abs(wz_NO_percent) <= 4.0);
+                    bool NO2_pd = (Math.Abs(wz_NO2) <= 25.0) || (Math.Abs(wz_NO2_percent) <= 4.0);
+                    if (CO2_pd)
                     {
                         this.setControlText(this.tbxCO2_mh_pd, "合格");
                     }
@@ -594,7 +594,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxCO2_mh_pd, "不合格");
                     }
-                    if (flag12)
+                    if (NO_pd)
                     {
                         this.setControlText(this.tbxNO_mh_pd, "合格");
                     }
@@ -602,7 +602,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxNO_mh_pd, "不合格");
                     }
-                    if (flag13)
+                    if (NO2_pd)
                     {
                         this.setControlText(this.tbxNO2_mh_pd, "合格");
                     }
@@ -616,25 +616,25 @@ namespace NOxFiveCheck
                 else if (e.KeyData == Keys.F10)
                 {
                     this.highstarttime = DateTime.Now;
-                    double num49 = double.Parse(this.tbxCO2_h_scz.Text);
-                    double num50 = double.Parse(this.tbxNO_h_scz.Text);
-                    double num51 = double.Parse(this.tbxNO2_h_scz.Text);
-                    double num52 = double.Parse(this.tbxCO2_h_bzz.Text);
-                    double num53 = double.Parse(this.tbxNO_h_bzz.Text);
-                    double num54 = double.Parse(this.tbxNO2_h_bzz.Text);
-                    double num55 = num49 - num52;
-                    double num56 = Math.Round((double) ((num55 * 100.0) / num52), 1);
-                    double num57 = num50 - num53;
-                    double num58 = Math.Round((double) ((num57 * 100.0) / num53), 1);
-                    double num59 = num51 - num54;
-                    double num60 = Math.Round((double) ((num59 * 100.0) / num54), 1);
-                    this.setControlText(this.tbxCO2_h_wc, num56.ToString("0.0") + "%," + num55.ToString("0.00"));
-                    this.setControlText(this.tbxNO_h_wc, num58.ToString("0.0") + "%," + num57.ToString("0"));
-                    this.setControlText(this.tbxNO2_h_wc, num60.ToString("0.0") + "%," + num59.ToString("0"));
-                    bool flag14 = Math.Abs(num56) <= 5.0;
-                    bool flag15 = (Math.Abs(num57) <= 25.0) || (Math.Abs(num58) <= 4.0);
-                    bool flag16 = (Math.Abs(num59) <= 25.0) || (Math.Abs(num60) <= 4.0);
-                    if (flag14)
+                    double realdata_CO2 = double.Parse(this.tbxCO2_h_scz.Text);
+                    double realdata_NO = double.Parse(this.tbxNO_h_scz.Text);
+                    double realdata_NO2 = double.Parse(this.tbxNO2_h_scz.Text);
+                    double bzz_CO2 = double.Parse(this.tbxCO2_h_bzz.Text);
+                    double bzz_NO = double.Parse(this.tbxNO_h_bzz.Text);
+                    double bzz_NO2 = double.Parse(this.tbxNO2_h_bzz.Text);
+                    double wz_CO2 = realdata_CO2 - bzz_CO2;
+                    double wz_CO2_percent = Math.Round((wz_CO2 * 100.0) / bzz_CO2, 1);
+                    double wz_NO = realdata_NO - bzz_NO;
+                    double wz_NO_percent = Math.Round((wz_NO * 100.0) / bzz_NO, 1);
+                    double wz_NO2 = realdata_NO2 - bzz_NO2;
+                    double wz_NO2_percent = Math.Round((wz_NO2 * 100.0) / bzz_NO2, 1);
+                    this.setControlText(this.tbxCO2_h_wc, wz_CO2_percent.ToString("0.0") + "%," + wz_CO2.ToString("0.00"));
+                    this.setControlText(this.tbxNO_h_wc, wz_NO_percent.ToString("0.0") + "%," + wz_NO.ToString("0"));
+                    this.setControlText(this.tbxNO2_h_wc, wz_NO2_percent.ToString("0.0") + "%," + wz_NO2.ToString("0"));
+                    bool CO2_pd = Math.Abs(wz_CO2_percent) <= 5.0;
+                    bool NO_pd = (Math.Abs(wz_NO) <= 25.0) || (Math.Abs(wz_NO_percent) <= 4.0);
+                    bool NO2_pd = (Math.Abs(wz_NO2) <= 25.0) || (Math.Abs(wz_NO2_percent) <= 4.0);
+                    if (CO2_pd)
                     {
                         this.setControlText(this.tbxCO2_h_pd, "合格");
                     }
@@ -642,7 +642,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxCO2_h_pd, "不合格");
                     }
-                    if (flag15)
+                    if (NO_pd)
                     {
                         this.setControlText(this.tbxNO_h_pd, "合格");
                     }
@@ -650,7 +650,7 @@ namespace NOxFiveCheck
                     {
                         this.setControlText(this.tbxNO_h_pd, "不合格");
                     }
-                    if (flag16)
+                    if (NO2_pd)
                     {
                         this.setControlText(this.tbxNO2_h_pd, "合格");
                     }

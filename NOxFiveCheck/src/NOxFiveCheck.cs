@@ -370,7 +370,7 @@ namespace NOxFiveCheck
                 control.Enabled = enable;
             }
         }
-        public void setControlVisible(Control control,bool enable)
+        public void setControlVisible(Control control,bool visible)
         {
             if (control.InvokeRequired)
             {
@@ -378,11 +378,11 @@ namespace NOxFiveCheck
                 {
                     control.Visible = x;
                 };
-                control.BeginInvoke(actionDelegate, enable);
+                control.BeginInvoke(actionDelegate, visible);
             }
             else
             {
-                control.Visible = enable;
+                control.Visible = visible;
             }
         }
         #endregion
