@@ -1310,8 +1310,8 @@ namespace NOxSingleCheck
             this.Name = "NOxsinglecheck";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "氮氧分析仪单点检查";
-            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new FormClosingEventHandler(this.NOxsinglecheck_FormClosing);
+            this.Load += new System.EventHandler(this.NOxsinglecheck_Load);
             this.KeyDown += new KeyEventHandler(this.NOxsinglecheck_KeyDown);
             this.groupBox2.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);

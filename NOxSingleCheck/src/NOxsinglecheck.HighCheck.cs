@@ -48,7 +48,7 @@ namespace NOxSingleCheck
             Double t90_no_max = 4.5, t95_no_max = 5.5, t90_no_min = 4.7, t95_no_min = 5.7;
             Double t90_no2_max = 4.5, t95_no2_max = 5.5, t90_no2_min = 4.7, t95_no2_min = 5.7;
             bool hj90_no_gt1 = false, lj90_no_gt1 = false;
-            double co2_bz_co2val = 0, co2_bz_noval = 0, co2_bz_no2val = 0;
+            double cur_co2val = 0, cur_noval = 0, cur_no2val = 0;
             if (!standardsValid(textBoxFxy_caliCO2, textBoxFxy_caliNO, textBoxFxy_caliNO2)) return;
             double biaozhunCO2 = Convert.ToDouble(textBoxFxy_caliCO2.Text);
             double biaozhunNO = Convert.ToDouble(textBoxFxy_caliNO.Text);
@@ -388,7 +388,7 @@ namespace NOxSingleCheck
                             string res = "";
                             Msg(labelTs, panelTs, "标定NO2中", true);
                             Thread.Sleep(1000);
-                            int sss = 0;
+                            int seconds = 0;
                             while ((res = noxtest.caliGasSure(true, true)) == "标定中")
                             {
                                 H_nox_CO2_list.Add(ydj_realdata_CO2);
@@ -396,7 +396,7 @@ namespace NOxSingleCheck
                                 H_nox_NO2_list.Add(ydj_realdata_NO2);
                                 H_nox_Time_list.Add(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                                 H_nox_Status_list.Add("通标定气NO2中");
-                                Msg(labelTs, panelTs, "标定NO2中等待数据稳定 " + sss++, false);
+                                Msg(labelTs, panelTs, "标定NO2中等待数据稳定 " + seconds++, false);
                                 Thread.Sleep(1000);
                             }
                             Msg(labelTs, panelTs, res, true);
@@ -429,18 +429,18 @@ namespace NOxSingleCheck
             // and it replaces the values and verdicts shown from the settled reading. The
             // standards are parsed from the text boxes again here, so an edit made during the
             // check affects only this verdict.
-            co2_bz_co2val = ydj_realdata_CO2;
-            co2_bz_noval = ydj_realdata_NO;
-            co2_bz_no2val = ydj_realdata_NO2;
+            cur_co2val = ydj_realdata_CO2;
+            cur_noval = ydj_realdata_NO;
+            cur_no2val = ydj_realdata_NO2;
             if (!standardsValid(textBoxFxy_caliCO2, textBoxFxy_caliNO, textBoxFxy_caliNO2)) return;
             if (radioButton1.Checked)
             {
-                double cha_co2 = co2_bz_co2val - Convert.ToDouble(textBoxFxy_caliCO2.Text), wc_co2 = Math.Round(cha_co2 * 100 / Convert.ToDouble(textBoxFxy_caliCO2.Text), 1);
-                double cha_no = co2_bz_noval - Convert.ToDouble(textBoxFxy_caliNO.Text), wc_no = Math.Round(cha_no * 100 / Convert.ToDouble(textBoxFxy_caliNO.Text), 1);
+                double cha_co2 = cur_co2val - Convert.ToDouble(textBoxFxy_caliCO2.Text), wc_co2 = Math.Round(cha_co2 * 100 / Convert.ToDouble(textBoxFxy_caliCO2.Text), 1);
+                double cha_no = cur_noval - Convert.ToDouble(textBoxFxy_caliNO.Text), wc_no = Math.Round(cha_no * 100 / Convert.ToDouble(textBoxFxy_caliNO.Text), 1);
                 bool wc_co2_b = Math.Abs(wc_co2) <= 5.01;
                 bool wc_no_b = Math.Abs(cha_no) <= 25.001 || Math.Abs(wc_no) <= 4.01;
-                setControlText(textBoxFxy_caliCO2_clz, co2_bz_co2val.ToString("0.00"));
-                setControlText(textBoxFxy_caliNO_clz, co2_bz_noval.ToString("0"));
+                setControlText(textBoxFxy_caliCO2_clz, cur_co2val.ToString("0.00"));
+                setControlText(textBoxFxy_caliNO_clz, cur_noval.ToString("0"));
                 setControlText(textBoxFxy_caliCO2_wc, wc_co2.ToString("0.0") + "%," + cha_co2.ToString("0.00"));
                 setControlText(textBoxFxy_caliNO_wc, wc_no.ToString("0.0") + "%," + cha_no.ToString("0"));
                 if (wc_co2_b) setControlText(textBoxCaliCO2pd, "合格");
@@ -450,9 +450,9 @@ namespace NOxSingleCheck
             }
             else
             {
-                double cha_no2 = co2_bz_no2val - Convert.ToDouble(textBoxFxy_caliNO2.Text), wc_no2 = Math.Round(cha_no2 * 100 / Convert.ToDouble(textBoxFxy_caliNO2.Text), 1);
+                double cha_no2 = cur_no2val - Convert.ToDouble(textBoxFxy_caliNO2.Text), wc_no2 = Math.Round(cha_no2 * 100 / Convert.ToDouble(textBoxFxy_caliNO2.Text), 1);
                 bool wc_no2_b = Math.Abs(cha_no2) <= 25.001 || Math.Abs(wc_no2) <= 4.01;
-                setControlText(textBoxFxy_caliNO2_clz, co2_bz_no2val.ToString("0"));
+                setControlText(textBoxFxy_caliNO2_clz, cur_no2val.ToString("0"));
                 setControlText(textBoxFxy_caliNO2_wc, wc_no2.ToString("0.0") + "%," + cha_no2.ToString("0"));
                 if (wc_no2_b) setControlText(textBoxCaliNO2pd, "合格");
                 else setControlText(textBoxCaliNO2pd, "不合格");
@@ -503,7 +503,7 @@ namespace NOxSingleCheck
                 Msg(labelTs, panelTs, "抽空气中 " + (i * 0.1).ToString("0.0"), false);
                 Thread.Sleep(100);
             }
-            StringBuilder mmmm = new StringBuilder();
+            StringBuilder responseHint = new StringBuilder();
             if (radioButton1.Checked)
             {
                 //取得下降90%、95%响应时间
@@ -626,14 +626,14 @@ namespace NOxSingleCheck
                 // shown.
                 if (t_ch3 & t_ch4 & t_ch9 & t_ch10 & hj90_no_gt1)
                 {
-                    mmmm.Append("NO响应时间超出规定值1s，需维修\r\n");
+                    responseHint.Append("NO响应时间超出规定值1s，需维修\r\n");
                 }
             }
             else
             {
                 if (t_ch5 & t_ch6 & t_ch11 & t_ch12 & lj90_no_gt1)
                 {
-                    mmmm.Append("NO2响应时间超出规定值1s，需维修\r\n");
+                    responseHint.Append("NO2响应时间超出规定值1s，需维修\r\n");
                 }
             }
             if (radioButton1.Checked)
@@ -645,7 +645,7 @@ namespace NOxSingleCheck
             {
                 setControlText(textBoxTNO2PD, t_ch5 & t_ch6 & t_ch11 & t_ch12 ? "合格" : "不合格");
             }
-            setControlText(labelXYSJ_TS, mmmm.ToString());
+            setControlText(labelXYSJ_TS, responseHint.ToString());
             yd_Status = false;
             Thread.Sleep(300);
             noxtest.StopAction(0);

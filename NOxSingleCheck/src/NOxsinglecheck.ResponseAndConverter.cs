@@ -51,7 +51,7 @@ namespace NOxSingleCheck
 
             DateTime t0 = DateTime.Now;
 
-            bool reachedHalf = false;
+            bool gateOpen = false;
             bool flag_T90CO2 = false;
             bool flag_T95CO2 = false;
             bool flag_T90NO = false;
@@ -177,18 +177,18 @@ namespace NOxSingleCheck
                 H_nox_Status_list.Add("通检测气中");
                 // The time thresholds are tested only after a reading first reaches 10% of span.
                 // In NO mode, CO2 or NO alone is enough to open this gate.
-                if (!reachedHalf)
+                if (!gateOpen)
                 {
                     if (this.radioButton1.Checked)
                     {
                         if (ydj_realdata_CO2 >= 0.1 * bzCO2 || ydj_realdata_NO >= 0.1 * bzNO)
                         {
-                            reachedHalf = true;
+                            gateOpen = true;
                         }
                     }
                     else if (ydj_realdata_NO2 >= 0.1 * bzNO2)
                     {
-                        reachedHalf = true;
+                        gateOpen = true;
                     }
                 }
                 else
@@ -267,31 +267,31 @@ namespace NOxSingleCheck
                     p_CO2 = ydj_realdata_CO2;
                     p_NO = ydj_realdata_NO;
                     p_NO2 = ydj_realdata_NO2;
-                    double ao = p_CO2 - bzCO2;
-                    double bp = Math.Round(ao * 100.0 / bzCO2, 1);
-                    double bq = p_NO - bzNO;
-                    double br = Math.Round(bq * 100.0 / bzNO, 1);
-                    double bs = p_NO2 - bzNO2;
-                    double bt = Math.Round(bs * 100.0 / bzNO2, 1);
+                    double rCO2 = p_CO2 - bzCO2;
+                    double co2_wc = Math.Round(rCO2 * 100.0 / bzCO2, 1);
+                    double rNO = p_NO - bzNO;
+                    double no_wc = Math.Round(rNO * 100.0 / bzNO, 1);
+                    double rNO2 = p_NO2 - bzNO2;
+                    double wc_NO2 = Math.Round(rNO2 * 100.0 / bzNO2, 1);
                     // CO2 has only a relative test: within 5% after rounding to one decimal. A
                     // zero span makes the division give NaN or infinity, and then this comparison
                     // is false.
-                    bool bu = Math.Abs(bp) <= 5.01;
+                    bool judge_CO2 = Math.Abs(co2_wc) <= 5.01;
                     // NO and NO2 pass if they are within 25 absolute or within 4% relative,
                     // whichever is looser. For a span of 1000, a reading of 970 gives -30 and
                     // -3.0%, so it passes on the relative test. The .01 and .001 slack keeps
                     // values rounded onto the boundary inside the limit.
-                    bool bv = Math.Abs(bq) <= 25.001 || Math.Abs(br) <= 4.01;
-                    bool bw = Math.Abs(bs) <= 25.001 || Math.Abs(bt) <= 4.01;
+                    bool judge_NO = Math.Abs(rNO) <= 25.001 || Math.Abs(no_wc) <= 4.01;
+                    bool judge_NO2 = Math.Abs(rNO2) <= 25.001 || Math.Abs(wc_NO2) <= 4.01;
                     if (this.radioButton1.Checked)
                     {
-                        if (bu & bv)
+                        if (judge_CO2 & judge_NO)
                         {
                             ispass = true;
                             break;
                         }
                     }
-                    else if (bw)
+                    else if (judge_NO2)
                     {
                         ispass = true;
                         break;
@@ -314,19 +314,19 @@ namespace NOxSingleCheck
             }
             if (this.radioButton1.Checked)
             {
-                double ao = p_CO2 - bzCO2;
-                double co_wc = Math.Round(ao * 100.0 / bzCO2, 1);
-                double bx = p_NO - bzNO;
-                double no_wc = Math.Round(bx * 100.0 / bzNO, 1);
+                double rCO2 = p_CO2 - bzCO2;
+                double co_wc = Math.Round(rCO2 * 100.0 / bzCO2, 1);
+                double rNO = p_NO - bzNO;
+                double no_wc = Math.Round(rNO * 100.0 / bzNO, 1);
                 bool co_ok = Math.Abs(co_wc) <= 5.01;
-                bool no_ok = Math.Abs(bx) <= 25.001 || Math.Abs(no_wc) <= 4.01;
+                bool no_ok = Math.Abs(rNO) <= 25.001 || Math.Abs(no_wc) <= 4.01;
 
                 setControlText(this.textBoxFxy_caliCO2_clz, p_CO2.ToString("0.00"));
                 // NO and NO2 are shown as whole numbers and CO2 to two decimals. The error boxes
                 // show "relative%,absolute".
                 setControlText(this.textBoxFxy_caliNO_clz, p_NO.ToString("0"));
-                setControlText(this.textBoxFxy_caliCO2_wc, co_wc.ToString("0.0") + "%," + ao.ToString("0.00"));
-                setControlText(this.textBoxFxy_caliNO_wc, no_wc.ToString("0.0") + "%," + bx.ToString("0"));
+                setControlText(this.textBoxFxy_caliCO2_wc, co_wc.ToString("0.0") + "%," + rCO2.ToString("0.00"));
+                setControlText(this.textBoxFxy_caliNO_wc, no_wc.ToString("0.0") + "%," + rNO.ToString("0"));
 
                 if (co_ok) setControlText(this.textBoxCaliCO2pd, "合格"); else setControlText(this.textBoxCaliCO2pd, "不合格");
                 if (no_ok) setControlText(this.textBoxCaliNOpd, "合格"); else setControlText(this.textBoxCaliNOpd, "不合格");
@@ -547,7 +547,7 @@ namespace NOxSingleCheck
             flag_T95NO = false;
             flag_T90NO2 = false;
             flag_T95NO2 = false;
-            reachedHalf = false;
+            gateOpen = false;
             isCali = false;
             // 301 samples at 100 ms give about 30 s of purge for the fall times, counted down as
             // 30.0 to 0.0.
@@ -570,18 +570,18 @@ namespace NOxSingleCheck
                 H_nox_Status_list.Add("通空气检测下降响应时间中");
                 // The fall test starts timing only after a reading drops to 90% of span. It
                 // mirrors the 10% gate used on the rise.
-                if (!reachedHalf)
+                if (!gateOpen)
                 {
                     if (this.radioButton1.Checked)
                     {
                         if (ydj_realdata_CO2 <= 0.9 * bzCO2 || ydj_realdata_NO <= 0.9 * bzNO)
                         {
-                            reachedHalf = true;
+                            gateOpen = true;
                         }
                     }
                     else if (ydj_realdata_NO2 <= 0.9 * bzNO2)
                     {
-                        reachedHalf = true;
+                        gateOpen = true;
                     }
                 }
                 else

@@ -202,9 +202,9 @@ namespace NOxSingleCheck
             Thread.Sleep(300);
             yd_Status = true;
             bool breakflag = false;
-            double tmp1 = 0;
-            double tmp2 = 0;
-            double tmp3 = 0;
+            double CO2_clz = 0;
+            double NO_clz = 0;
+            double NO2_clz = 0;
             // The low-gas wait is longer: up to 61 samples, judged only once i drops below 30.
             for (int i = 60; i >= 0; i--)
             {
@@ -234,29 +234,29 @@ namespace NOxSingleCheck
                     // judged.
                     if (radioButton1.Checked == true)
                     {
-                        tmp1 = ydj_realdata_CO2;
-                        tmp2 = ydj_realdata_NO;
+                        CO2_clz = ydj_realdata_CO2;
+                        NO_clz = ydj_realdata_NO;
                         //判定计算
-                        double CO2_bzz, tmp2_bzz, CO2_wc, tmp2_wc, CO2_error, tmp2_error;
+                        double CO2_bzz, NO_bzz, CO2_wc, NO_wc, CO2_error, NO_error;
                         bool co_pass;
                         bool no_pass; 
                         //使用分析仪采集数据计算误差、判定
                         if (!standardsValid(textBoxFxy_checkCO2_bzz, textBoxFxy_checkNO_bzz)) return;
                         CO2_bzz = Double.Parse(textBoxFxy_checkCO2_bzz.Text);
-                        tmp2_bzz = Double.Parse(textBoxFxy_checkNO_bzz.Text);
-                        CO2_error = tmp1 - CO2_bzz;
+                        NO_bzz = Double.Parse(textBoxFxy_checkNO_bzz.Text);
+                        CO2_error = CO2_clz - CO2_bzz;
                         // The relative error is rounded to 0.1 before it is compared. 5.04 becomes
                         // 5.0 and passes; 5.06 becomes 5.1 and fails. A reference of 0 gives
                         // Infinity or NaN, so this test never passes.
                         CO2_wc = Math.Round((CO2_error * 100) / CO2_bzz, 1);
-                        tmp2_error = tmp2 - tmp2_bzz;
-                        tmp2_wc = Math.Round((tmp2_error * 100) / tmp2_bzz, 1);
+                        NO_error = NO_clz - NO_bzz;
+                        NO_wc = Math.Round((NO_error * 100) / NO_bzz, 1);
                         co_pass = Math.Abs(CO2_wc) <= 5.01; 
                         // The NO reading passes if either the absolute error is within 25 or the
                         // relative error is within 4 %. Example: a reference of 1000 and a reading
                         // of 1035 gives an error of 35 but 3.5 %, so it passes. A reference of 300
                         // and a reading of 330 gives 30 and 10 %, so it fails.
-                        no_pass = Math.Abs(tmp2_error) <= 25.001 || Math.Abs(tmp2_wc) <= 4.01;
+                        no_pass = Math.Abs(NO_error) <= 25.001 || Math.Abs(NO_wc) <= 4.01;
                         if (co_pass && no_pass)
                         {
                             breakflag = true;
@@ -265,17 +265,17 @@ namespace NOxSingleCheck
                     }
                     else
                     {
-                        tmp3 = ydj_realdata_NO2;
+                        NO2_clz = ydj_realdata_NO2;
                         //判定计算
-                        double tmp3_bzz, tmp3_wc, tmp3_error;
+                        double NO2_bzz, NO2_wc, NO2_error;
                         bool no2_pass;
 
                         //使用分析仪采集数据计算误差、判定
                         if (!standardsValid(textBoxFxy_checkNO2_bzz)) return;
-                        tmp3_bzz = Double.Parse(textBoxFxy_checkNO2_bzz.Text);
-                        tmp3_error = tmp3 - tmp3_bzz;
-                        tmp3_wc = Math.Round((tmp3_error * 100) / tmp3_bzz, 1);
-                        no2_pass = Math.Abs(tmp3_error) <= 25.001 || Math.Abs(tmp3_wc) <= 4.01;
+                        NO2_bzz = Double.Parse(textBoxFxy_checkNO2_bzz.Text);
+                        NO2_error = NO2_clz - NO2_bzz;
+                        NO2_wc = Math.Round((NO2_error * 100) / NO2_bzz, 1);
+                        no2_pass = Math.Abs(NO2_error) <= 25.001 || Math.Abs(NO2_wc) <= 4.01;
                         if (no2_pass)
                         {
                             breakflag = true;
@@ -299,32 +299,32 @@ namespace NOxSingleCheck
                 // 读取低气查实测值
                 if (!breakflag)
                 {
-                    tmp1 = ydj_realdata_CO2;
-                    tmp2 = ydj_realdata_NO;
+                    CO2_clz = ydj_realdata_CO2;
+                    NO_clz = ydj_realdata_NO;
                 }
 
 
                 //判定计算
-                double CO2_bzz, tmp2_bzz, CO2_wc, tmp2_wc, CO2_error, tmp2_error;
+                double CO2_bzz, NO_bzz, CO2_wc, NO_wc, CO2_error, NO_error;
                 bool co_pass ;
                 bool no_pass; 
 
                 //使用分析仪采集数据计算误差、判定
                 if (!standardsValid(textBoxFxy_checkCO2_bzz, textBoxFxy_checkNO_bzz)) return;
                 CO2_bzz = Double.Parse(textBoxFxy_checkCO2_bzz.Text);
-                tmp2_bzz = Double.Parse(textBoxFxy_checkNO_bzz.Text);
-                CO2_error = tmp1 - CO2_bzz;
+                NO_bzz = Double.Parse(textBoxFxy_checkNO_bzz.Text);
+                CO2_error = CO2_clz - CO2_bzz;
                 CO2_wc = Math.Round((CO2_error * 100) / CO2_bzz, 1);
-                tmp2_error = tmp2 - tmp2_bzz;
-                tmp2_wc = Math.Round((tmp2_error * 100) / tmp2_bzz, 1);
+                NO_error = NO_clz - NO_bzz;
+                NO_wc = Math.Round((NO_error * 100) / NO_bzz, 1);
                 co_pass = Math.Abs(CO2_wc) <= 5.01;
-                no_pass = Math.Abs(tmp2_error) <= 25.001 || Math.Abs(tmp2_wc) <= 4.01;
+                no_pass = Math.Abs(NO_error) <= 25.001 || Math.Abs(NO_wc) <= 4.01;
 
                 //分析仪结果显示
-                setControlText(textBoxFxy_checkCO2_clz, tmp1.ToString("0.00"));
-                setControlText(textBoxFxy_checkNO_clz, tmp2.ToString("0"));
+                setControlText(textBoxFxy_checkCO2_clz, CO2_clz.ToString("0.00"));
+                setControlText(textBoxFxy_checkNO_clz, NO_clz.ToString("0"));
                 setControlText(textBoxFxy_wc_CO2, CO2_wc.ToString("0.0") + "%," + CO2_error.ToString("0.00"));
-                setControlText(textBoxFxy_wc_NO, tmp2_wc.ToString("0.0") + "%," + tmp2_error.ToString("0"));
+                setControlText(textBoxFxy_wc_NO, NO_wc.ToString("0.0") + "%," + NO_error.ToString("0"));
                 if (co_pass) setControlText(textBoxCheckCO2pd, "合格"); else setControlText(textBoxCheckCO2pd, "不合格");
                 if (no_pass) setControlText(textBoxCheckNOpd, "合格"); else setControlText(textBoxCheckNOpd, "不合格");
                 lowcheckresult=co_pass&no_pass;
@@ -334,24 +334,24 @@ namespace NOxSingleCheck
                 // 读取低气查实测值
                 if (!breakflag)
                 {
-                    tmp3 = ydj_realdata_NO2;
+                    NO2_clz = ydj_realdata_NO2;
                 }
 
 
                 //判定计算
-                double tmp3_bzz, tmp3_wc, tmp3_error;
+                double NO2_bzz, NO2_wc, NO2_error;
                bool no2_pass;
 
                 //使用分析仪采集数据计算误差、判定
                 if (!standardsValid(textBoxFxy_checkNO2_bzz)) return;
-                tmp3_bzz = Double.Parse(textBoxFxy_checkNO2_bzz.Text);
-                tmp3_error = tmp3 - tmp3_bzz;
-                tmp3_wc = Math.Round((tmp3_error * 100) / tmp3_bzz, 1);
-                no2_pass = Math.Abs(tmp3_error) <= 25.001 || Math.Abs(tmp3_wc) <= 4.01;
+                NO2_bzz = Double.Parse(textBoxFxy_checkNO2_bzz.Text);
+                NO2_error = NO2_clz - NO2_bzz;
+                NO2_wc = Math.Round((NO2_error * 100) / NO2_bzz, 1);
+                no2_pass = Math.Abs(NO2_error) <= 25.001 || Math.Abs(NO2_wc) <= 4.01;
 
                 //分析仪结果显示
-                setControlText(textBoxFxy_checkNO2_clz, tmp3.ToString("0"));
-                setControlText(textBoxFxy_wc_NO2, tmp3_wc.ToString("0.0") + "%," + tmp3_error.ToString("0"));
+                setControlText(textBoxFxy_checkNO2_clz, NO2_clz.ToString("0"));
+                setControlText(textBoxFxy_wc_NO2, NO2_wc.ToString("0.0") + "%," + NO2_error.ToString("0"));
                 if (no2_pass) setControlText(textBoxCheckNO2pd, "合格"); else setControlText(textBoxCheckNO2pd, "不合格");
                 lowcheckresult = no2_pass;
 

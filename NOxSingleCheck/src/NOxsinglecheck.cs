@@ -18,7 +18,8 @@ namespace NOxSingleCheck
         /// </summary>
         private string startup = configPathIni.GetConfigPath();
         /// <summary>
-        /// Compared with "武汉" in Form1_Load and initYdj, where it turns on the gas-expiry checks.
+        /// Compared with "武汉" in NOxsinglecheck_Load and initYdj, where it turns on the gas-expiry
+        /// checks.
         /// </summary>
         private string config_area = configPathIni.area;
 
@@ -350,7 +351,7 @@ namespace NOxSingleCheck
             buttonStart.Visible = false;
         }
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void NOxsinglecheck_Load(object sender, System.EventArgs e)
         {
 
             // initEquipment must run first. It sets equipconfig, which initYdj reads for
@@ -409,12 +410,12 @@ namespace NOxSingleCheck
             // noxtest without a null check.
             if (noxtest != null)
             {
-                Thread th_opaci_value_detect;
+                Thread th_nox_value_detect;
 
                 // This is a foreground thread with an endless loop. It keeps the process alive
-                // until Environment.Exit in Form1_FormClosing.
-                th_opaci_value_detect = new Thread(Yd_Detect);
-                th_opaci_value_detect.Start();
+                // until Environment.Exit in NOxsinglecheck_FormClosing.
+                th_nox_value_detect = new Thread(Yd_Detect);
+                th_nox_value_detect.Start();
             }
 
             timer1.Start();
@@ -491,18 +492,18 @@ namespace NOxSingleCheck
             }
         }
 
-        public void setControlVisible(Control control, bool enable)
+        public void setControlVisible(Control control, bool visible)
         {
 
             if (InvokeRequired)
             {
                 Action<bool> actionDelegate = (x=>{ control.Visible = x; });
 
-                BeginInvoke(actionDelegate, (new object[] { (object)enable }));
+                BeginInvoke(actionDelegate, (new object[] { (object)visible }));
             }
             else
             {
-                control.Visible = enable;
+                control.Visible = visible;
             }
         }
 
@@ -516,7 +517,7 @@ namespace NOxSingleCheck
             // before this call.
             equipconfig = configini.getEquipConfigIni();
 
-            // ManualSaveData also decides how Form1_FormClosing behaves.
+            // ManualSaveData also decides how NOxsinglecheck_FormClosing behaves.
             buttonSavedata.Visible = equipconfig.ManualSaveData;
 
             radioButton1.Checked = true;
@@ -524,8 +525,8 @@ namespace NOxSingleCheck
             bool initSuccess = true;
             String errstr = "";
 
-            // With NOxifpz false, noxtest stays null and no error is shown. Form1_Load then starts
-            // no polling, and the live readings stay at 0.
+            // With NOxifpz false, noxtest stays null and no error is shown. NOxsinglecheck_Load then
+            // starts no polling, and the live readings stay at 0.
             if (equipconfig.NOxifpz)
             {
                 try
@@ -563,7 +564,7 @@ namespace NOxSingleCheck
                     }
                     // On failure noxtest is reset to null, so the rest of the form treats the
                     // analyser as absent.
-                    if (!noxtest.init_equipment(equipconfig.NOxCk, equipconfig.NOxCkpz, (double)equipconfig.YdjL))
+                    if (!noxtest.init_equipment(equipconfig.NOxCk, equipconfig.NOxCkpz, equipconfig.YdjL))
                     {
                         noxtest = null;
                         initSuccess = false;
@@ -648,8 +649,8 @@ namespace NOxSingleCheck
                     buttonStart.Enabled = false;
                     notice = notice + "氮氧分析仪高气有效期已到期" + "\r\n";
                 }
-                // When reached from Form1_Load, this runs before Form1_Load updates needCheckNO2,
-                // so the field still holds its initial true here.
+                // When reached from NOxsinglecheck_Load, this runs before NOxsinglecheck_Load updates
+                // needCheckNO2, so the field still holds its initial true here.
                 if (needCheckNO2 == true)
                 {
                     if (NOfxyconfigdata.NO2_yxq_zero_dq == true)
@@ -893,7 +894,7 @@ namespace NOxSingleCheck
             this.Close();
         }
 
-        private void Form1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void NOxsinglecheck_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // With manual saving, the form only asks for confirmation and exits without calling
             // saveData.
