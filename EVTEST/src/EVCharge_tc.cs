@@ -427,8 +427,7 @@ namespace EVTEST
                 int totalCount = bytes.Length + 12;
                 str = "JALNOVIK" + totalCount.ToString("000000") + str + "#";
                 LogWrite.WriteInfo("SEND:\r\n" + str);
-                byte[] sendmsg = System.Text.Encoding.UTF8.GetBytes(str);
-                return sendmsg;
+                return System.Text.Encoding.UTF8.GetBytes(str);
         }
 
         /// <summary>
@@ -451,7 +450,7 @@ namespace EVTEST
             //指令 <cmd>GetChargeDetection</cmd>
             XmlDocument xmlDoc;
             xmlDoc = new XmlDocument();
-            XmlElement xe1 = (XmlElement)xmlDoc.CreateElement("", "request", "");
+            XmlElement xe1 = xmlDoc.CreateElement("", "request", "");
             xmlDoc.AppendChild(xe1);
             XmlNode root = xmlDoc.SelectSingleNode("request");
             XmlElement cmd = xmlDoc.CreateElement("cmd");
@@ -610,7 +609,7 @@ namespace EVTEST
             //指令 <cmd>GetChargeResult</cmd>
             XmlDocument xmlDoc;
             xmlDoc = new XmlDocument();
-            XmlElement xe1 = (XmlElement)xmlDoc.CreateElement("", "request", "");
+            XmlElement xe1 = xmlDoc.CreateElement("", "request", "");
             xmlDoc.AppendChild(xe1);
             XmlNode root = xmlDoc.SelectSingleNode("request");
             XmlElement cmd = xmlDoc.CreateElement("cmd");
@@ -812,7 +811,7 @@ namespace EVTEST
             }
             XmlDocument xmlDoc;
             xmlDoc = new XmlDocument();
-            XmlElement xe1 = (XmlElement)xmlDoc.CreateElement("", "request", "");
+            XmlElement xe1 = xmlDoc.CreateElement("", "request", "");
             xmlDoc.AppendChild(xe1);
             XmlNode root = xmlDoc.SelectSingleNode("request");
             XmlElement cmd = xmlDoc.CreateElement("cmd");
@@ -1011,7 +1010,7 @@ namespace EVTEST
             //指令 <cmd>StopTest</cmd>
             XmlDocument xmlDoc;
             xmlDoc = new XmlDocument();
-            XmlElement xe1 = (XmlElement)xmlDoc.CreateElement("", "request", "");
+            XmlElement xe1 = xmlDoc.CreateElement("", "request", "");
             xmlDoc.AppendChild(xe1);
             XmlNode root = xmlDoc.SelectSingleNode("request");
             XmlElement cmd = xmlDoc.CreateElement("cmd");

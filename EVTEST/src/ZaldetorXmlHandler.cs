@@ -55,12 +55,10 @@ namespace EVTEST
                     // A non-element child, such as a comment, makes this cast throw, and the base
                     // directory is returned.
                     XmlElement xe = (XmlElement)xn;
-                    byte[] openid_byte = Encoding.UTF8.GetBytes(xe.Name);
                     if (xe.Name == "SaveFoler")
                     {
                         // An empty SaveFoler element yields an empty string, not the fallback.
                         retValue = xe.InnerText;
-                        byte[] token = Encoding.UTF8.GetBytes(retValue);
                         break;
                     }
                 }
@@ -87,11 +85,9 @@ namespace EVTEST
                 foreach (XmlNode xn in nodes)
                 {
                     XmlElement xe = (XmlElement)xn;
-                    byte[] openid_byte = Encoding.UTF8.GetBytes(xe.Name);
                     if (xe.Name == "WorkFoler")
                     {
                         retValue = xe.InnerText;
-                        byte[] token = Encoding.UTF8.GetBytes(retValue);
                         break;
                     }
                 }

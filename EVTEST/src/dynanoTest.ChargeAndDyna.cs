@@ -104,8 +104,7 @@ namespace EVTEST
 
                             }
                             ));
-                            string showstr = formatLedString(32, chargedata.BatteryMaxTemp, chargedata.BatteryCellMaxVolt, chargedata.BatteryCellVoltRange);
-                            showLed(showstr, 5, 1);
+                            showLed(formatLedString(32, chargedata.BatteryMaxTemp, chargedata.BatteryCellMaxVolt, chargedata.BatteryCellVoltRange), 5, 1);
                         }
                         // The counter advances only in state "1", so the 180 seconds are charging
                         // time, not wall time. Polls in state "0" or any other state leave it
@@ -172,10 +171,10 @@ namespace EVTEST
         /// </summary>
         private int getIntFromStr(string str)
         {
-            Int32 a = 0;
-            if (Int32.TryParse(str, out a))
+            Int32 value = 0;
+            if (Int32.TryParse(str, out value))
             {
-                return a;
+                return value;
             }
             else
             {
@@ -517,7 +516,7 @@ namespace EVTEST
                 {
                     if (speed < 35)
                     {
-                        UInt16 PZvalue = (UInt16)((double)carbj.ev_targetF * ((double)speed - 15) * 0.05);
+                        UInt16 PZvalue = (UInt16)((double)carbj.ev_targetF * (speed - 15) * 0.05);
                         igbt.igbt.setForceControlValue(PZvalue);
                         isCCFinish = true;
                     }
@@ -716,9 +715,9 @@ namespace EVTEST
         /// <summary>
         /// Maps the -99 marker to "不支持"; any other value is shown as is.
         /// </summary>
-        private string formatOBDData(double a)
+        private string formatOBDData(double value)
         {
-            return a == -99?  "不支持":a.ToString() ;
+            return value == -99?  "不支持":value.ToString() ;
         }
 
         /// <summary>

@@ -434,13 +434,13 @@ namespace EVTEST
         /// 设置轴距
         /// </summary>
         private void buttonEV_SERVOSET_Click(object sender, EventArgs e) {
-            short tag = 0;
+            short target = 0;
             // The text must parse as a 16-bit integer within the inclusive servoStartDistance to
             // servoEndDistance range, otherwise the range is shown. A valid value in a control
             // mode other than 0 is ignored silently.
-            if (short.TryParse(textBoxEV_WHEELBASE.Text, out tag)) {
+            if (short.TryParse(textBoxEV_WHEELBASE.Text, out target)) {
                 if (equipconfig.servocontrolmode == 0) {
-                    if (tag >= equipconfig.servoStartDistance && tag <= equipconfig.servoEndDistance) {
+                    if (target >= equipconfig.servoStartDistance && target <= equipconfig.servoEndDistance) {
                         igbt.igbt.turnOnRelay((byte)equipconfig.servoRelay);//继电器吸合
                         Thread.Sleep(800);
                         if (axiscontrol != null) {
@@ -449,7 +449,7 @@ namespace EVTEST
                             // thread.
                             Axis_idle = false;
                             Thread.Sleep(1000);
-                            if (axiscontrol.setDistance(tag)) {
+                            if (axiscontrol.setDistance(target)) {
                                 Axis_idle = true;
                                 Thread.Sleep(500);
                                 isAxisSetting = true;
@@ -495,28 +495,28 @@ namespace EVTEST
             else listswait = dbcontrol.getEVCarList(DateTime.Now.AddDays(-1), DateTime.Now, true);
             // A null or empty result leaves the grid empty after the clear above.
             if (listswait != null && listswait.Count > 0) {
-                int tag = 0;
+                int row = 0;
                 foreach (var item in listswait) {
                     dataGridViewCarWait.Rows.Add(1);
-                    // tag equals the new row's index because the grid was cleared first and rows
+                    // row equals the new row's index because the grid was cleared first and rows
                     // are added one at a time.
-                    dataGridViewCarWait.Rows[tag].Cells[0].Value = item.jylsh;
-                    dataGridViewCarWait.Rows[tag].Cells[1].Value = item.jycs;
-                    dataGridViewCarWait.Rows[tag].Cells[2].Value = item.hphm;
-                    dataGridViewCarWait.Rows[tag].Cells[3].Value = item.hpzl;
-                    dataGridViewCarWait.Rows[tag].Cells[4].Value = item.clsbdh;
-                    dataGridViewCarWait.Rows[tag].Cells[5].Value = item.jyxm;
-                    dataGridViewCarWait.Rows[tag].Cells[6].Value = item.qdxs;
-                    dataGridViewCarWait.Rows[tag].Cells[7].Value = item.zj;
-                    dataGridViewCarWait.Rows[tag].Cells[8].Value = item.zz1;
-                    dataGridViewCarWait.Rows[tag].Cells[9].Value = item.batteryType;
-                    dataGridViewCarWait.Rows[tag].Cells[10].Value = item.ev_R;
-                    dataGridViewCarWait.Rows[tag].Cells[11].Value = item.zz1;
-                    dataGridViewCarWait.Rows[tag].Cells[12].Value = item.zz2;
-                    dataGridViewCarWait.Rows[tag].Cells[13].Value = item.zz3;
-                    dataGridViewCarWait.Rows[tag].Cells[14].Value = item.zz4;
-                    dataGridViewCarWait.Rows[tag].Cells[15].Value = item.clpp1;
-                    tag++;
+                    dataGridViewCarWait.Rows[row].Cells[0].Value = item.jylsh;
+                    dataGridViewCarWait.Rows[row].Cells[1].Value = item.jycs;
+                    dataGridViewCarWait.Rows[row].Cells[2].Value = item.hphm;
+                    dataGridViewCarWait.Rows[row].Cells[3].Value = item.hpzl;
+                    dataGridViewCarWait.Rows[row].Cells[4].Value = item.clsbdh;
+                    dataGridViewCarWait.Rows[row].Cells[5].Value = item.jyxm;
+                    dataGridViewCarWait.Rows[row].Cells[6].Value = item.qdxs;
+                    dataGridViewCarWait.Rows[row].Cells[7].Value = item.zj;
+                    dataGridViewCarWait.Rows[row].Cells[8].Value = item.zz1;
+                    dataGridViewCarWait.Rows[row].Cells[9].Value = item.batteryType;
+                    dataGridViewCarWait.Rows[row].Cells[10].Value = item.ev_R;
+                    dataGridViewCarWait.Rows[row].Cells[11].Value = item.zz1;
+                    dataGridViewCarWait.Rows[row].Cells[12].Value = item.zz2;
+                    dataGridViewCarWait.Rows[row].Cells[13].Value = item.zz3;
+                    dataGridViewCarWait.Rows[row].Cells[14].Value = item.zz4;
+                    dataGridViewCarWait.Rows[row].Cells[15].Value = item.clpp1;
+                    row++;
                 }
             }
         }

@@ -581,11 +581,11 @@ namespace EVTEST
         /// Sets the meter value on the UI thread through Invoke, so it can be called from the test
         /// thread.
         /// </summary>
-        private void showMeterValue(controller.myProgress label, double msg)
+        private void showMeterValue(controller.myProgress meter, double value)
         {
             this.Invoke(new Action(() =>
             {
-                label.MeterValue = msg;
+                meter.MeterValue = value;
             }));
         }
         #endregion
