@@ -36,9 +36,9 @@ namespace controller
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "mySpeedMeter";
             this.Size = new System.Drawing.Size(402, 347);
-            this.Load += new System.EventHandler(this.mySpeedMeter_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.mySpeedMeter_Paint);
-            this.Resize += new System.EventHandler(this.mySpeedMeter_Resize);
+            this.Load += new System.EventHandler(this.myHalfMeter_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.myHalfMeter_Paint);
+            this.Resize += new System.EventHandler(this.myHalfMeter_Resize);
             this.ResumeLayout(false);
 
         }

@@ -273,11 +273,11 @@ namespace controller
         }
         private void drawCrown(Graphics gp)//绘制表盘背景
         {
-            int strWidth = 100;
+            int radius = 100;
             // All drawing uses a 200-unit-wide frame centred on the pivot. The face is a full
             // circle of radius 100; its lower part is clipped whenever Height is below 2.5 ×
             // Width.
-            gp.FillEllipse(new SolidBrush(background), new Rectangle(0 - strWidth, 0 - strWidth, strWidth * 2, strWidth * 2));
+            gp.FillEllipse(new SolidBrush(background), new Rectangle(0 - radius, 0 - radius, radius * 2, radius * 2));
             // GDI+ measures arc angles clockwise from the positive x axis, so 90 + startAngle lies
             // startAngle degrees past straight down. With the defaults the rim runs from 190 to
             // 350 degrees, over the top.
@@ -317,7 +317,7 @@ namespace controller
                 double everyscale = ((360 - startAngle - endAngle) * (Math.PI / 180)) / scaleMajor;
                 double sin, cos;
                 int ox, oy;
-                double i;
+                double scaleValue;
                 string str;
                 double strwidth;
                 double strheight;
@@ -327,8 +327,8 @@ namespace controller
                     cos = Math.Cos(angle - j * everyscale);
                     // Labels print as whole numbers, so a step of 100 / 18 ≈ 5.56 shows as 6, 11,
                     // 17 …
-                    i = (double)j * ((maxValue - minValue) / scaleMajor) + minValue;
-                    str = i.ToString("0");
+                    scaleValue = (double)j * ((maxValue - minValue) / scaleMajor) + minValue;
+                    str = scaleValue.ToString("0");
                     Font font1 = new System.Drawing.Font("Arial", (float)7, FontStyle.Bold);
                     SizeF siz = gp.MeasureString(str, font1);
                     strwidth = siz.Width;
@@ -348,13 +348,13 @@ namespace controller
         {
             GraphicsState gs = gp.Save();//以后还原原始坐标
             // ScaleMinor must be non-zero, because integer modulo by zero below throws.
-            int totalSale = scaleMajor * scaleMinor;
-            double tempAngle = (360 - startAngle - endAngle) / totalSale;
+            int totalScale = scaleMajor * scaleMinor;
+            double tempAngle = (360 - startAngle - endAngle) / totalScale;
             // Ticks are drawn along +y, which points straight down. Rotating by startAngle first
             // aligns tick 0 with the rim start at 90 + startAngle.
             gp.RotateTransform((float)startAngle);
-            // Using <= draws totalSale + 1 ticks, so both ends of the scale get a major tick.
-            for (int i = 0; i <= totalSale; i++)
+            // Using <= draws totalScale + 1 ticks, so both ends of the scale get a major tick.
+            for (int i = 0; i <= totalScale; i++)
             {
                 if (i % scaleMinor == 0)
                 {
@@ -427,12 +427,12 @@ namespace controller
             // The text's top edge sits on the pivot line.
             gp.DrawString(numericValue, font1, new SolidBrush(Color.White), (float)(0 - width) / 2, 0);
         }
-        private void mySpeedMeter_Load(object sender, EventArgs e)
+        private void myHalfMeter_Load(object sender, EventArgs e)
         {
 
         }
 
-        private void mySpeedMeter_Paint(object sender, PaintEventArgs e)
+        private void myHalfMeter_Paint(object sender, PaintEventArgs e)
         {
             // Scale depends on Width alone, so the dial always spans the full width.
             diameter = this.Width;
@@ -459,7 +459,7 @@ namespace controller
         /// <summary>
         /// Layout depends on Width and Height, so any resize redraws the whole dial.
         /// </summary>
-        private void mySpeedMeter_Resize(object sender, EventArgs e)
+        private void myHalfMeter_Resize(object sender, EventArgs e)
         {
             this.Invalidate();
         }

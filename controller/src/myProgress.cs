@@ -194,7 +194,7 @@ namespace controller
             }
             //绘制表盘中心的数值
             string numericValue = string.Format("{0:F" + precision + "}", meterValue) + " " + Units;
-            Font font1 = new System.Drawing.Font("Arial", (float)fontSize);
+            Font font1 = new System.Drawing.Font("Arial", fontSize);
             SizeF siz = gp.MeasureString(numericValue, font1);
             double width = siz.Width;
             double height = siz.Height;

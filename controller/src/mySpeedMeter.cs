@@ -203,15 +203,15 @@ namespace controller
             // so labels run clockwise.
             double sAngle = (270 - startAngle) * Math.PI / 180.0;
             double IntervalAngle = (360 - startAngle - endAngle) * Math.PI / 180.0 / scaleMajor;
-            double x, y;
+            double sin, cos;
             int ptX, ptY;
             double sValue;
             string drawValue;
             double digitWidth, digitHight;
             for (int i = 0; i <= scaleMajor; i++)
             {
-                x = Math.Sin(sAngle - i * IntervalAngle);
-                y = Math.Cos(sAngle - i * IntervalAngle);
+                sin = Math.Sin(sAngle - i * IntervalAngle);
+                cos = Math.Cos(sAngle - i * IntervalAngle);
                 // With the defaults each major step is 180 / 18 = 10, giving labels 0 to 180. The
                 // "0" format rounds labels to whole numbers.
                 sValue = 1.0 * i * ((maxValue - minValue) / scaleMajor) + minValue;
@@ -220,8 +220,8 @@ namespace controller
                 SizeF textsize = gp.MeasureString(drawValue, ft);
                 digitWidth = textsize.Width;
                 digitHight = textsize.Height;
-                ptX = (int)(75 * y - digitWidth / 2);
-                ptY = (int)(-75 * x - digitHight / 2);
+                ptX = (int)(75 * cos - digitWidth / 2);
+                ptY = (int)(-75 * sin - digitHight / 2);
                 gp.DrawString(drawValue, ft, new SolidBrush(foreground), ptX, ptY);
             }
         }
@@ -283,14 +283,14 @@ namespace controller
             // is inside the highlighted range and gold otherwise.
             if (metervalue >= area1_start && metervalue <= area1_stop) gp.DrawArc(new System.Drawing.Pen(new System.Drawing.SolidBrush(Color.FromArgb(200, 0, 255, 255)), 13), -90, -90, 180, 180, (float)(90 + startAngle), (float)(pinang));
             else gp.DrawArc(new System.Drawing.Pen(new System.Drawing.SolidBrush(Color.FromArgb(200, 255, 215, 0)), 13), -90, -90, 180, 180, (float)(90 + startAngle), (float)(pinang));
-            int a = 5;
+            int hubRadius = 5;
             GraphicsPath gPath = new GraphicsPath();
-            gPath.AddEllipse(-1 * a, -1 * a, 2 * a, 2 * a);
+            gPath.AddEllipse(-1 * hubRadius, -1 * hubRadius, 2 * hubRadius, 2 * hubRadius);
             PathGradientBrush pt = new PathGradientBrush(gPath);
             pt.CenterPoint = new Point(0, 0);
             pt.CenterColor = Color.White;
             pt.SurroundColors = new Color[] { Color.Black };
-            gp.FillEllipse(pt, -1 * a, -1 * a, 2 * a, 2 * a);
+            gp.FillEllipse(pt, -1 * hubRadius, -1 * hubRadius, 2 * hubRadius, 2 * hubRadius);
             GraphicsState gs = gp.Save();
             gp.RotateTransform((float)startAngle);
             gp.RotateTransform((float)pinang);

@@ -94,13 +94,13 @@ namespace controller
         {
             // This maps MinValue to y 100 and MaxValue to y -140, the tube top. With the defaults
             // and a value of 50, 100 - 50 * 240 / 100 gives -20.
-            double pinang = 100.0 - (meterValue - minValue) * 240 / (maxValue - minValue);
+            double columnTop = 100.0 - (meterValue - minValue) * 240 / (maxValue - minValue);
             // The column rises from the bulb centre, so it overlaps the filled bulb even at
             // MinValue.
             PointF[] points = new PointF[]{
                  new PointF(-5,115),
-                 new PointF(-5,(float)pinang),
-                 new PointF(5,(float)pinang),
+                 new PointF(-5,(float)columnTop),
+                 new PointF(5,(float)columnTop),
                  new PointF(5,115)
             };
             gp.FillPolygon(new System.Drawing.SolidBrush(Color.White), points);
