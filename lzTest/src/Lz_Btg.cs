@@ -258,7 +258,7 @@ namespace lzTest
 		}
 		#region 表单对象事件
 		//开机检测
-		private void Zyjs_Btg_Load(object sender, System.EventArgs e)
+		private void Lz_Btg_Load(object sender, System.EventArgs e)
 		{
 			// The order matters. initConfigInfo needs carbj from initCarInfo, and initEquipment
 			// needs equipconfig and rotateconfig from initConfigInfo.
@@ -282,7 +282,7 @@ namespace lzTest
 			{
 				// Integer arithmetic applies here. For example, a rated speed of 2500 gives
 				// 2500*2/3 = 1666.
-				dyzs= (int)dyzs*2/3;
+				dyzs= dyzs*2/3;
 			}
 
 			panelRealData.Visible=btgconfig.IfDisplayData;
@@ -324,7 +324,7 @@ namespace lzTest
 			{
 				// This blocks the UI thread for 3 s before the test starts automatically.
 				Thread.Sleep(3000);
-				button1_Click(sender, e);
+				button_ss_Click(sender, e);
 			}
 
 			// The meters show thousands of r/min, so 1666 r/min starts the marked area at 1.666.
@@ -2137,7 +2137,7 @@ namespace lzTest
 		#region 控件事件
 
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void button_ss_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -2225,7 +2225,7 @@ namespace lzTest
 			}
 		}
 
-		private void Zyjs_Btg_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		private void Lz_Btg_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			try
 			{
@@ -2598,9 +2598,9 @@ namespace lzTest
 						if (GKSJ == 1023) GKSJ=0;
 						Sxnblist[GKSJ]=sxnb.ToString ("0");
 						Qcsxlist[GKSJ]=nowtime.ToString ("yyyy-MM-dd HH:mm:ss.fff");		//保存时间
-						Zslist[GKSJ]=(int)realdata_Zs;//读取发动机转速
+						Zslist[GKSJ]=realdata_Zs;//读取发动机转速
 						Rblist[GKSJ]=0;
-						Ywlist[GKSJ]=(double)realdata_Yw;//油温
+						Ywlist[GKSJ]=realdata_Yw;//油温
 						wdlist[GKSJ]=(float)(WD);
 						sdlist[GKSJ]=(float)(SD);
 						dqylist[GKSJ]=(float)(DQY);
@@ -3149,7 +3149,7 @@ namespace lzTest
 			this.button_ss.TabIndex = 13;
 			this.button_ss.Text = "开始检测";
 			this.button_ss.UseVisualStyleBackColor = false;
-			this.button_ss.Click += new System.EventHandler(this.button1_Click);
+			this.button_ss.Click += new System.EventHandler(this.button_ss_Click);
 			// 
 			// label_msgcs
 			// 
@@ -3499,8 +3499,8 @@ namespace lzTest
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "滤纸式烟度法";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Zyjs_Btg_FormClosing);
-			this.Load += new System.EventHandler(this.Zyjs_Btg_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Lz_Btg_FormClosing);
+			this.Load += new System.EventHandler(this.Lz_Btg_Load);
 			this.panel_msg.ResumeLayout(false);
 			this.panel_msg.PerformLayout();
 			this.panel1.ResumeLayout(false);

@@ -604,11 +604,11 @@ namespace 转速计校准
             // thread as the grid. The call returns before the cell is set.
             if (dgv.InvokeRequired)
             {
-                Action<int, int, string> _setLable = (r, c, x) =>
+                Action<int, int, string> setCell = (r, c, x) =>
                 {
                     dgv.Rows[r].Cells[c].Value = x;
                 };
-                label2.BeginInvoke(_setLable, new object[] { rowindx, cellindex, value });
+                label2.BeginInvoke(setCell, new object[] { rowindx, cellindex, value });
             }
             else
             {
