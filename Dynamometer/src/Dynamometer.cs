@@ -14,7 +14,7 @@ namespace Dynamometer
         public double jzhxwc_cy_30;
         public double jzhxwc_qy_4;
         public double jzhxwc_qy_11;
-        public double jzhxwc_qy_15;
+        public double jzhxwc_qy_18;
         public double jzhxwc;
         public double bzhwc;
         public bool auto;

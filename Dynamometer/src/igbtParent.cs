@@ -444,14 +444,14 @@ namespace Dynamometer
 
         public abstract bool startForceControl(UInt16 force);
 
-        public abstract bool setForceControlValue(float speed);
+        public abstract bool setForceControlValue(float force);
 
         public abstract bool setTHPControlValue(float power, float speedMy);
         public abstract bool setPowerControlValue(float power);
         public abstract bool startPowerControl();
         public abstract bool startPowerControl(float power);
 
-        public abstract bool startDutyControl(UInt16 force);
+        public abstract bool startDutyControl(UInt16 duty);
 
         public abstract bool exitControl();
 
@@ -550,8 +550,7 @@ namespace Dynamometer
                 byte num3 = (byte)Int16.Parse(strArray[2]);
                 byte num4 = (byte)Int16.Parse(strArray[3]);
 
-                UInt32 v = (UInt32)num << 24 | (UInt32)num2 << 16 | (UInt32)num3 << 8 | (UInt32)num4;
-                return v;
+                return (UInt32)num << 24 | (UInt32)num2 << 16 | (UInt32)num3 << 8 | (UInt32)num4;
             }
             catch
             {
@@ -3210,7 +3209,7 @@ namespace Dynamometer
             data.jzhxwc_qy_11 = double.Parse(sb.ToString());
 
             ini.INIIO.GetPrivateProfileString("参数", "加载滑行汽油18", "0", sb, 2048, startUpPath + "/dyn.ini");
-            data.jzhxwc_qy_15 = double.Parse(sb.ToString());
+            data.jzhxwc_qy_18 = double.Parse(sb.ToString());
 
             ini.INIIO.GetPrivateProfileString("参数", "变载荷滑行误差", "0", sb, 2048, startUpPath + "/dyn.ini");
             data.bzhwc = double.Parse(sb.ToString());

@@ -457,21 +457,20 @@ namespace Dynamometer
 
             try
             {
-                byte[] tt = Content;
-                int t = 0;
+                int checksum = 0;
                 // The checksum is the byte sum mod 256 of the command letters and payload. For
                 // "XSS" with 0.0f it is 88 + 83 + 83 + 0 = 254.
-                foreach (byte b in tt) t = t + b;
-                t = t % 256;
+                foreach (byte b in Content) checksum = checksum + b;
+                checksum = checksum % 256;
 
-                byte[] tt2 = new byte[tt.Length + 2];
-                for (int i = 0; i < tt.Length; i++) tt2[i] = tt[i];
-                tt2[tt.Length] = Convert.ToByte(t);
+                byte[] frame = new byte[Content.Length + 2];
+                for (int i = 0; i < Content.Length; i++) frame[i] = Content[i];
+                frame[Content.Length] = Convert.ToByte(checksum);
                 // Every outgoing frame ends with 'C' (0x43). A three-letter command with 4 payload
                 // bytes goes out as 9 bytes.
-                tt2[tt.Length + 1] = (byte)0x43;
+                frame[Content.Length + 1] = (byte)0x43;
 
-                Send_Buffer = tt2;
+                Send_Buffer = frame;
                 // Before Init_Comm succeeds, the frame is built into Send_Buffer but not written.
                 // Write errors are swallowed, so callers see a failure only as a missing
                 // acknowledgement.
@@ -500,8 +499,7 @@ namespace Dynamometer
                         // left to Resolve.
                         Read_Buffer = new byte[BytesToRead];
                         ComPort_2.Read(Read_Buffer, 0, BytesToRead);
-                        List<byte> templist = (Read_Buffer).ToList();
-                        All_Content_byte.AddRange(templist.ToList());
+                        All_Content_byte.AddRange(Read_Buffer.ToList());
                         return true;
                     }
 
@@ -577,14 +575,14 @@ namespace Dynamometer
             Set_Speed(speed);
             return true;
         }
-        public override bool setForceControlValue(float speed)
+        public override bool setForceControlValue(float force)
         {
-            Set_Control_Force(speed);
+            Set_Control_Force(force);
             return true;
         }
-        public override bool setPowerControlValue(float speed)
+        public override bool setPowerControlValue(float power)
         {
-            Set_Control_Power(speed);
+            Set_Control_Power(power);
             return true;
         }
         /// <summary>
@@ -704,13 +702,13 @@ namespace Dynamometer
             sendContent = cmdConetnt.ToArray();
             SendData(sendContent);
         }
-        public override bool startDutyControl(ushort force)
+        public override bool startDutyControl(ushort duty)
         {
             is_CmdStartDutyControl_Ack = false;
             // Percent becomes a fraction here, so 50 becomes 0.5, matching the 16384 scaling read
             // back in Resolve. Unlike the other start methods, there is no pause between setting
             // and starting.
-            Set_Duty((float)force * 0.01f);
+            Set_Duty((float)duty * 0.01f);
             Start_Control_Duty();
             Thread.Sleep(10);
             return is_CmdStartDutyControl_Ack;
@@ -841,7 +839,7 @@ namespace Dynamometer
                             return false;
                         }
                         regforcexs1 = regforcexxss;
-                        Solidify_Force_Modulus(1, (float)regforcexs1);
+                        Solidify_Force_Modulus(1, regforcexs1);
                         break;
                     case 2:
                         regforcexxss = (float)(regforcexs2 * inputForce / currentForce);
@@ -851,7 +849,7 @@ namespace Dynamometer
                             return false;
                         }
                         regforcexs2 = regforcexxss;
-                        Solidify_Force_Modulus(2, (float)regforcexs2);
+                        Solidify_Force_Modulus(2, regforcexs2);
                         break;
                     case 3:
                         regforcexxss = (float)(regforcexs3 * inputForce / currentForce);
@@ -861,7 +859,7 @@ namespace Dynamometer
                             return false;
                         }
                         regforcexs3 = regforcexxss;
-                        Solidify_Force_Modulus(3, (float)regforcexs3);
+                        Solidify_Force_Modulus(3, regforcexs3);
                         break;
                 }
 
@@ -1374,7 +1372,7 @@ namespace Dynamometer
             byte[] sendContent = null;
             List<byte> cmdConetnt = ((Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Diameter))).ToList();
             // 0.1 mm becomes mm here, so 2185 goes as 218.5.
-            cmdConetnt.AddRange(BitConverter.GetBytes((float)(diameter * 0.1f)));
+            cmdConetnt.AddRange(BitConverter.GetBytes(diameter * 0.1f));
             sendContent = cmdConetnt.ToArray();
             SendData(sendContent);
             Thread.Sleep(100);
