@@ -79,14 +79,14 @@ namespace 系统设置
         }
 
 
-        public static void saveLog<T>(string proname, T preconfig, T nowcofig)
+        public static void saveLog<T>(string proname, T preconfig, T nowconfig)
         {
             PropertyInfo[] props = typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public);
             foreach (PropertyInfo p in props)
             {
                 string parName = p.Name;
                 object preValue = p.GetValue(preconfig, null);
-                object nowValue = p.GetValue(nowcofig, null);
+                object nowValue = p.GetValue(nowconfig, null);
                 checkParaChanged(proname, parName, preValue, nowValue);
             }
 
@@ -139,7 +139,7 @@ namespace 系统设置
             BtgConfigInfdata btg = configini.getBtgConfigIni();
             DynConfigInfdata dyn = configini.getDynConfigIni();
             LugdownConfigInfdata lug1 = configini.getLugdownConfigIni();
-            RotateConfigData roatte = configini.getRotateConfigIni();
+            RotateConfigData rotate = configini.getRotateConfigIni();
 
             //自检
             selfcheckInfdata sci = fqyconfigini.getSelfcheckConfigIni();
